@@ -1,0 +1,7 @@
+namespace JSONManager
+{
+    public class Constantes
+    {
+        public const int FILEVERSION = 1;
+    }
+}

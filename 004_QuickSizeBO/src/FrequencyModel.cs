@@ -1,0 +1,17 @@
+using System;
+
+namespace QuickSizeBO
+{
+    public class FrequencyModel:  ICloneable
+    {
+        public int id { get; set; }
+
+        public String name { get; set; }
+
+        public object Clone()
+        {
+            FrequencyModel s = (FrequencyModel)MemberwiseClone();
+            return s;
+        }
+    }
+}

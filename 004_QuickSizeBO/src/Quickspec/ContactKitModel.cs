@@ -1,0 +1,7 @@
+namespace QuickSizeBO.Quickspec
+{
+    public class ContactKitModel : GenericPropertyModel
+    {
+
+    }
+}

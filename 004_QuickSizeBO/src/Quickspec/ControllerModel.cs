@@ -1,0 +1,6 @@
+namespace QuickSizeBO.Quickspec
+{
+    public class ControllerModel : GenericPropertyModel
+    {
+    }
+}

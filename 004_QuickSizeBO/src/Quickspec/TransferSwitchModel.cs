@@ -1,0 +1,6 @@
+namespace QuickSizeBO.Quickspec
+{
+    public class TransferSwitchModel : GenericPropertyModel
+    {
+    }
+}

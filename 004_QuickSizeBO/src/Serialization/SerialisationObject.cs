@@ -1,0 +1,10 @@
+using QuickSizeBO;
+
+namespace QuicksizeBO.Serialization
+{
+    public class SerialisationObject
+    {
+        public ProjectModel project;
+        public FileLoadItem root;
+    }
+}

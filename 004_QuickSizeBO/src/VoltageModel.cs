@@ -1,0 +1,16 @@
+using System;
+
+namespace  QuickSizeBO
+{
+    public class VoltageModel : Translatable, ICloneable
+    {
+        public int id { get; set; }
+        public String name { get; set; }
+
+        public object Clone()
+        {
+            VoltageModel clone = (VoltageModel)this.MemberwiseClone();
+            return clone;
+        }
+    }
+}

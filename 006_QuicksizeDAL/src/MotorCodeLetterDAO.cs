@@ -1,0 +1,23 @@
+using Newtonsoft.Json;
+using QuicksizeBLL;
+using QuickSizeBO;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using UnityEngine;
+
+namespace QuicksizeDAL
+{
+    public class MotorCodeLetterDAO
+    {
+
+        public List<MotorCodeLetterModel> GetMotorCodeLetters()
+        {
+
+            string MotorCodeLettersString = Resources.MotorCodeLetters;
+
+            List<MotorCodeLetterModel> MotorCodeLetters = JsonConvert.DeserializeObject<List<MotorCodeLetterModel>>(MotorCodeLettersString);
+
+            return MotorCodeLetters;
+        }
+    }
+}

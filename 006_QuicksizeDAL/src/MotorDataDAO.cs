@@ -1,0 +1,23 @@
+using Newtonsoft.Json;
+using QuicksizeBLL;
+using QuickSizeBO;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using UnityEngine;
+
+namespace QuicksizeDAL
+{
+    public class MotorDataDAO
+    {
+
+        public List<MotorDataModel> GetMotorDatas()
+        {
+
+            string MotorDataModelsString = Resources.MotorDataModels;
+
+            List<MotorDataModel> vMotorDataModels = JsonConvert.DeserializeObject<List<MotorDataModel>>(MotorDataModelsString);
+
+            return vMotorDataModels;
+        }
+    }
+}

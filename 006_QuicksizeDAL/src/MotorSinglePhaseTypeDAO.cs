@@ -1,0 +1,23 @@
+using Newtonsoft.Json;
+using QuicksizeBLL;
+using QuickSizeBO;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using UnityEngine;
+
+namespace QuicksizeDAL
+{
+    public class MotorSinglePhaseTypeDAO
+    {
+
+        public List<MotorSinglePhaseTypeModel> GetMotorSinglePhaseTypes()
+        {
+
+            string MotorSinglePhaseTypesString = Resources.MotorSinglePhaseTypes;
+
+            List<MotorSinglePhaseTypeModel> vMotorSinglePhaseTypes = JsonConvert.DeserializeObject<List<MotorSinglePhaseTypeModel>>(MotorSinglePhaseTypesString);
+
+            return vMotorSinglePhaseTypes;
+        }
+    }
+}

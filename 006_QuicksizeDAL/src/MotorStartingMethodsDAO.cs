@@ -1,0 +1,23 @@
+using Newtonsoft.Json;
+using QuicksizeBLL;
+using QuickSizeBO;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using UnityEngine;
+
+namespace QuicksizeDAL
+{
+    public class MotorStartingMethodsDAO
+    {
+
+        public List<MotorStartingMethodModel> GetMotorStartingMethods()
+        {
+
+            string MotorStartingMethodsString = Resources.MotorStartingMethods;
+
+            List<MotorStartingMethodModel> MotorStartingMethods = JsonConvert.DeserializeObject<List<MotorStartingMethodModel>>(MotorStartingMethodsString);
+
+            return MotorStartingMethods;
+        }
+    }
+}

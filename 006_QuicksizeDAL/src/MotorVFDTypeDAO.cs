@@ -1,0 +1,24 @@
+using Newtonsoft.Json;
+using QuicksizeBLL;
+using QuickSizeBO;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using UnityEngine;
+
+namespace QuicksizeDAL
+{
+    public class MotorVFDTypeDAO
+    {
+
+        public List<MotorVFDTypeModel> GetMotorVFDTypes()
+        {
+
+            string MotorVFDTypesString = Resources.MotorVFDTypes;
+
+            List<MotorVFDTypeModel> MotorVFDTypes = JsonConvert.DeserializeObject<List<MotorVFDTypeModel>>(MotorVFDTypesString);
+
+            return MotorVFDTypes;
+        }
+
+    }
+}

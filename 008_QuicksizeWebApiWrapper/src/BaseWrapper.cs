@@ -1,0 +1,66 @@
+using Newtonsoft.Json.Linq;
+using System;
+using System.Configuration;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Text;
+using System.Net;
+using Newtonsoft.Json;
+
+namespace QuicksizeWebApiWrapper
+{
+    public class BaseWrapper
+    {
+        protected string BaseUrl
+        {
+            get
+            {
+                var url = ConfigurationManager.AppSettings["UrlApi"];
+
+                return url.ToString();
+            }
+        }
+
+        protected HttpClient Client = new HttpClient();
+
+        public BaseWrapper()
+        {
+            SetupCredentials();
+        }
+
+        protected StringContent JObjToStringContent(JObject jObj)
+        {
+            return new StringContent(jObj.ToString(), Encoding.UTF8, "application/json");
+        }
+
+        protected StringContent ObjToStringContent(object obj)
+        {
+            return new StringContent(JsonConvert.SerializeObject(obj).ToString(), Encoding.UTF8, "application/json");
+        }
+
+        protected T ExtractResultFromContent<T>(HttpResponseMessage response)
+        {
+            var result = response.Content.ReadAsStringAsync().Result;
+            try
+            {
+                var objResult = JsonConvert.DeserializeObject<T>(result);
+                return objResult;
+            }
+            catch (Exception)
+            {
+                return default(T);
+            }
+        }
+
+        protected byte[] ExtractResultFromByteContent(HttpResponseMessage response)
+        {
+            return response.Content.ReadAsByteArrayAsync().Result;
+        }
+
+        private void SetupCredentials()
+        {
+            var prodByteArray = System.Text.Encoding.ASCII.GetBytes("<API_USERNAME>" + ":" + "<API_PASSWORD>");
+            Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", System.Convert.ToBase64String(prodByteArray));
+        }
+    }
+}
