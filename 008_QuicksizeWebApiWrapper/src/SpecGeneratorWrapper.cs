@@ -17,7 +17,7 @@ namespace QuicksizeWebApiWrapper
             JObject specObj = new JObject(
                             new JProperty("email", email),
                             new JProperty("userId", userId),
-                            new JProperty("data", data));
+                            new JProperty("data", JToken.FromObject(data)));
 
             HttpResponseMessage response = Client.PostAsync(BaseUrl + Controller + "/" + type.GetMethodName(),
                                                             JObjToStringContent(specObj)).Result;
