@@ -57,7 +57,7 @@ int[] Revision()
 {
     using var cnx = new SQLiteConnection("Data Source=" + dbPath);
     cnx.Open();
-    using var cmd = new SQLiteCommand("SELECT MAJOR, MINOR FROM REVISION", cnx);
+    using var cmd = new SQLiteCommand("SELECT major, minor FROM revision", cnx);
     using var reader = cmd.ExecuteReader();
     int[] rev = { 0, 0 };
     while (reader.Read()) rev = new[] { Convert.ToInt32(reader[0]), Convert.ToInt32(reader[1]) };
