@@ -1,0 +1,9 @@
+namespace QuickSizeBO.AdditionalTools
+{
+    /// <summary>
+    /// View model of an additional tool (calculator).
+    /// </summary>
+    public class BaseAdditionalToolsModel
+    {
+    }
+}

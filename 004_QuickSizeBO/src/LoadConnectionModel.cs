@@ -1,0 +1,11 @@
+using System;
+
+namespace QuickSizeBO
+{
+    public class LoadConnectionModel : Translatable
+    {
+        public int id { get; set; }
+
+        public String name { get; set; }
+    }
+}
