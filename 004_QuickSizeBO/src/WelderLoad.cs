@@ -90,9 +90,9 @@ namespace QuickSizeBO
             {
                 if (_welder_specs != null && (_welder_specs.ACDC != value.ACDC || _welder_specs.phase != value.phase))
                 {
-                    RPF = welder_specs.RPF;
-                    SPF = welder_specs.SPF;
-                    ithd = welder_specs.ITHD.ToString();
+                    RPF = value.RPF;
+                    SPF = value.SPF;
+                    ithd = value.ITHD.ToString();
                     peak_kva = null;
                     SetCurrentHarmonics(value.ICHD);
 

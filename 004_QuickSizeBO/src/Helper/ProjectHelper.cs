@@ -27,7 +27,7 @@ namespace QuickSizeBO.Helper
             // On a trouvé le parent, qui peut avoir des enfants...
             foreach (FileLoadItem item in root.children)
             {
-                result.Add(item.LoadData);
+                if (item.LoadData != null) result.Add(item.LoadData);
                 if (item.children.Count > 0) GetChildrenReccursive(item, result);
             }
 
