@@ -233,6 +233,7 @@ namespace QuickSizeBO
             {
                 if (method.skva_factor > 0) startkVA *= method.skva_factor;
                 if (method.SPF > 0 && !motor.SPF.HasValue) spf = method.SPF;
+                else if (vfd && !motor.SPF.HasValue) spf = rpf;    // the drive starts the motor at its own PF
                 if (method.name != null && method.name.StartsWith("SOFT_START") && motor.soft_start_current_limit > 0)
                     startkVA = Math.Min(startkVA, rkW / compressors / rpf * motor.soft_start_current_limit);
             }
