@@ -68,9 +68,9 @@ namespace CopyFiles
                     File.Copy(FILE_LOCAL_DATA, Path.Combine(directoryFullpath, FILE_LOCAL_DATA), true);
                     GrantAccess(Path.Combine(directoryFullpath, FILE_LOCAL_DATA));
                 }
-                if (userResources && File.Exists(@"Resources\UserResources.xml"))
+                if (userResources && File.Exists(Path.Combine("Resources", FILE_USERRESOURCES)))
                 {
-                    File.Copy(@"Resources\UserResources.xml", Path.Combine(directoryFullpath, FILE_USERRESOURCES), true);
+                    File.Copy(Path.Combine("Resources", FILE_USERRESOURCES), Path.Combine(directoryFullpath, FILE_USERRESOURCES), true);
                     GrantAccess(Path.Combine(directoryFullpath, FILE_USERRESOURCES));
                 }
             }
@@ -78,6 +78,11 @@ namespace CopyFiles
 
         private static bool GrantAccess(string fullPath)
         {
+            if (!OperatingSystem.IsWindows()) // no ACLs: read and write for everyone through the file's mode
+            {
+                File.SetUnixFileMode(fullPath, File.GetUnixFileMode(fullPath) | UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.GroupRead | UnixFileMode.GroupWrite | UnixFileMode.OtherRead | UnixFileMode.OtherWrite);
+                return true;
+            }
             DirectoryInfo dInfo = new DirectoryInfo(fullPath);
             DirectorySecurity dSecurity = dInfo.GetAccessControl();
             dSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
