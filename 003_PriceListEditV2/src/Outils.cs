@@ -3,7 +3,6 @@ using System.IO;
 using System.Drawing;
 using Aspose.Words;
 using Aspose.Words.Tables;
-using Aspose.Words.Reporting;
 using log4net;
 using System.Collections.ObjectModel;
 using Aspose.Words.Fields;
@@ -404,7 +403,7 @@ namespace PriceListEditV2
             {
                 Collection<ShemaUnifiliaire> shemaUnifiliaires = chargerDataUnifilaire(donnees);
 
-                string modele = pathModele + "FILE" + "\\" + "MUL_UNIFILAIRE" + ".doc";
+                string modele = pathModele + "FILE" + Path.DirectorySeparatorChar + "MUL_UNIFILAIRE" + ".doc";
 
                 if (System.IO.File.Exists(modele))
                 {

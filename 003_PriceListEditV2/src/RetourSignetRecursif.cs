@@ -1,5 +1,4 @@
 using Aspose.Words;
-using Aspose.Words.Reporting;
 
 namespace PriceListEditV2
 {

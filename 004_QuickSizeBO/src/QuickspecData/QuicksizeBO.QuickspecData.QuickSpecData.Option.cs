@@ -3,8 +3,13 @@ using System.Collections.Generic;
 
 namespace QuickSizeBO.QuickspecData
 {
-    public class QSD_Option
+    public class QSD_Option : IComparable<QSD_Option>
     {
+        public QSD_Option()
+        {
+            ParametresCalcules = new Dictionary<String, String>();
+        }
+
         public Dictionary<String, String> ParametresCalcules { get; set; }
         public String id { get; set; }
         public String name { get; set; }
@@ -19,5 +24,10 @@ namespace QuickSizeBO.QuickspecData
         public String optionState { get; set; }
         public String prixVente { get; set; }
         public String prixOffre { get; set; }
+
+        public int CompareTo(QSD_Option other)
+        {
+            return Order.CompareTo(other.Order);
+        }
     }
 }
