@@ -100,6 +100,7 @@ namespace Aspose.Words
     public class NodeImporter
     {
         private readonly Document _src, _dst;
+        private readonly Dictionary<string, string> _ids = new Dictionary<string, string>(); // bookmark id: source -> destination
 
         public NodeImporter(Document srcDoc, Document dstDoc, ImportFormatMode mode) { _src = srcDoc; _dst = dstDoc; }
 
@@ -108,9 +109,8 @@ namespace Aspose.Words
         {
             OpenXmlElement copy = srcNode.Element.CloneNode(isImportChildren);
             int next = _dst.Element.Descendants<W.BookmarkStart>().Select(b => int.TryParse(b.Id, out int n) ? n : 0).DefaultIfEmpty(0).Max() + 1;
-            var ids = new Dictionary<string, string>();
-            foreach (var s in copy.Descendants<W.BookmarkStart>()) { ids[s.Id] = (next++).ToString(); s.Id = ids[s.Id]; }
-            foreach (var e in copy.Descendants<W.BookmarkEnd>()) if (ids.ContainsKey(e.Id)) e.Id = ids[e.Id];
+            foreach (var s in copy.Descendants<W.BookmarkStart>()) { _ids[s.Id] = (next++).ToString(); s.Id = _ids[s.Id]; }
+            foreach (var e in copy.Descendants<W.BookmarkEnd>()) if (_ids.ContainsKey(e.Id)) e.Id = _ids[e.Id];
             uint picture = _dst.Element.Descendants<DW.DocProperties>().Select(d => d.Id?.Value ?? 0).DefaultIfEmpty(0U).Max();
             foreach (var d in copy.Descendants<DW.DocProperties>()) d.Id = ++picture;
             foreach (var blip in copy.Descendants<DocumentFormat.OpenXml.Drawing.Blip>())

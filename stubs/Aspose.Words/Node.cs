@@ -86,16 +86,12 @@ namespace Aspose.Words
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    public class NodeCollection : IEnumerable<Node>
+    public class NodeCollection
     {
         private readonly List<Node> _nodes;
         internal NodeCollection(List<Node> nodes) { _nodes = nodes; }
 
         public int IndexOf(Node node) { return _nodes.IndexOf(node); }
-
-        public IEnumerator<Node> GetEnumerator() { return _nodes.GetEnumerator(); }
-
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public class BookmarkStart : Node
