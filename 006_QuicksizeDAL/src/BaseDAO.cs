@@ -9,7 +9,7 @@ using QuickSizeBO;
 
 namespace QuicksizeDAL
 {
-    public abstract class BaseDAO
+    public abstract partial class BaseDAO
     {
 
         protected StringBuilder _queryBuilder;
@@ -61,6 +61,7 @@ namespace QuicksizeDAL
             _genset_connectionString =
                 "URI=file:" + dbPath + ";" +
                 "DateTimeFormat=Ticks; Version=3";
+            _user_connectionString = _genset_connectionString;
         }
 
         public BaseDAO(string dbPath, string extdbPath)
@@ -160,7 +161,7 @@ namespace QuicksizeDAL
             {
                 if (flag == 1)
                 {
-                    result = result + "[" + "$" + i + "$] ";
+                    result = result + "{" + (i + 1) + "} ";
                 }
                 else
                 {

@@ -203,8 +203,8 @@ namespace QuicksizeDAL
                 if (_GensetDataConnexion == null && staticdbPath != null)
                 {
                     string connectionString = Path.Combine(staticdbPath, GENSET_DATABASE_NAME);
-                    _GensetDataConnexion = new SQLiteConnection(string.Format("data source={0};Password={1};Version=3",
-                        connectionString, DATABASE_PASSWORD));
+                    _GensetDataConnexion = new SQLiteConnection(string.Format("data source={0};Version=3",
+                        connectionString));
                 }
 
                 if (_GensetDataConnexion.State != System.Data.ConnectionState.Open)

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using QuicksizeBLL;
 using QuickSizeBO;
 using System.Collections.Generic;
 using System.Data.SQLite;

@@ -172,7 +172,8 @@ namespace QuicksizeDAL
             this._queryBuilder.AppendFormat("AND {0}.{1}=@model) ", "model", NAME);
             this._queryBuilder.AppendFormat("OR {0} IS NULL) ", "id_model");
 
-            this._queryBuilder.AppendFormat("AND {0} IN ({1}) ", ID_ACCESSORY, string.Join(",", id_accessories.Select(iid => iid.ToString()).ToArray()));
+            if (id_accessories != null)
+                this._queryBuilder.AppendFormat("AND {0} IN ({1}) ", ID_ACCESSORY, string.Join(",", id_accessories.Select(iid => iid.ToString()).ToArray()));
 
             try
             {

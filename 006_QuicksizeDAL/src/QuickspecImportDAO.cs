@@ -46,9 +46,9 @@ namespace QuicksizeDAL
                 
                 using (_connexion = new System.Data.SQLite.SQLiteConnection(_connectionString)) 
                 {
-                    OpenConnection();                  
                     using (_command = new System.Data.SQLite.SQLiteCommand(_queryBuilder.ToString(), _connexion))
                     {                      
+                        OpenConnection();
                         if (valueIsString)
                             _command.Parameters.AddWithValue("@value", value);
                         id = _command.ExecuteScalar();
@@ -122,7 +122,7 @@ namespace QuicksizeDAL
             try
             {
                 _queryBuilder = new StringBuilder();
-                _queryBuilder.AppendFormat("INSERT INTO {0} VALUES ({1}, {2}, {3}, {4}, {5}) ", SUBBASE_FUEL_TANK_TABLE, modelId, tempRiseDutyId, warrantyId);
+                _queryBuilder.AppendFormat("INSERT INTO {0} VALUES ({1}, {2}, {3}) ", SUBBASE_FUEL_TANK_TABLE, modelId, tempRiseDutyId, warrantyId);
 
 
                 using (_connexion = new System.Data.SQLite.SQLiteConnection(_connectionString))

@@ -38,11 +38,11 @@ namespace QuicksizeDAL
             _queryBuilder.AppendFormat("{0} LEFT JOIN {0}{1} ON {0}{1}.{2} = {0}.{3} ", REPORT_TABLE ,TRANSLATION_TABLE_SUFFIX, ID_REPORT, ID);
             _queryBuilder.AppendFormat("WHERE {0}{1}.{2} = {3}.{4} ", REPORT_TABLE, TRANSLATION_TABLE_SUFFIX, ID_LANGUAGE, LANGUAGE_TABLE, ID);
             _queryBuilder.AppendFormat("AND {0}.{1} = {2} ", LANGUAGE_TABLE, IS0_2_LETTERS, '?');
-            this.OpenConnection();
-            using (this._connexion)
+            using (this._connexion = new SQLiteConnection(_genset_connectionString))
             {
                 using (this._command = new SQLiteCommand(_queryBuilder.ToString(), _connexion))
                 {
+                    this.OpenConnection();
                     _command.Parameters.AddWithValue(IS0_2_LETTERS, reportLanguageIso2Letters.ToUpper());
                     using (this._dataReader = this._command.ExecuteReader())
                     {
@@ -70,11 +70,11 @@ namespace QuicksizeDAL
             _queryBuilder.AppendFormat("FROM {0} ", REPORT_PROJECT_PARAMETER_TABLE);
             _queryBuilder.AppendFormat("WHERE {0}.{1} = {2} ", REPORT_PROJECT_PARAMETER_TABLE, ID_REPORT, '?');
             _queryBuilder.AppendFormat("ORDER BY {0}.{1} ", REPORT_PROJECT_PARAMETER_TABLE, POS);
-            this.OpenConnection();
-            using (this._connexion)
+            using (this._connexion = new SQLiteConnection(_genset_connectionString))
             {
                 using (this._command = new SQLiteCommand(_queryBuilder.ToString(), _connexion))
                 {
+                    this.OpenConnection();
                     _command.Parameters.AddWithValue(ID_REPORT,reportId);
                     using (this._dataReader = this._command.ExecuteReader())
                     {
@@ -102,11 +102,11 @@ namespace QuicksizeDAL
             _queryBuilder.AppendFormat("FROM {0} ", REPORT_GENERATOR_PROPERTY_TABLE);
             _queryBuilder.AppendFormat("WHERE {0}.{1} = {2} ", REPORT_GENERATOR_PROPERTY_TABLE, ID_REPORT, '?');
             _queryBuilder.AppendFormat("ORDER BY {0}.{1} ", REPORT_GENERATOR_PROPERTY_TABLE, POS);
-            this.OpenConnection();
-            using (this._connexion)
+            using (this._connexion = new SQLiteConnection(_genset_connectionString))
             {
                 using (this._command = new SQLiteCommand(_queryBuilder.ToString(), _connexion))
                 {
+                    this.OpenConnection();
                     _command.Parameters.AddWithValue(ID_REPORT, reportId);
                     using (this._dataReader = this._command.ExecuteReader())
                     {
@@ -247,11 +247,11 @@ namespace QuicksizeDAL
             _queryBuilder.AppendFormat("AND {0}.{1} = {2} ", LANGUAGE_TABLE, IS0_2_LETTERS, '?');
             _queryBuilder.AppendFormat("AND {0}.{1} = {2} ", REPORT_FIELDS_TABLE, ID_REPORT,'?');
 
-            this.OpenConnection();
-            using (this._connexion)
+            using (this._connexion = new SQLiteConnection(_genset_connectionString))
             {
                 using (this._command = new SQLiteCommand(_queryBuilder.ToString(), _connexion))
                 {
+                    this.OpenConnection();
                     _command.Parameters.AddWithValue(IS0_2_LETTERS, reportLanguageIso2Letters.ToUpper());
                     _command.Parameters.AddWithValue(ID_REPORT, reportId);
                     using (this._dataReader = this._command.ExecuteReader())

@@ -74,7 +74,7 @@ namespace QuicksizeDAL
                     DISTRIB_DIST_2_MAIL,
                     DISTRIB_DIST_2_AM_MAIL,
                     DISTRIB_COUNTRY);
-                _queryBuilder.AppendFormat("VALUES (" + GenerateParameterString(0, 24) + ") "
+                _queryBuilder.AppendFormat("VALUES (" + GenerateParameterString(0, 25) + ") "
                     , '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?', '?');
 
                 using (_connexion = new SQLiteConnection(_genset_connectionString))
