@@ -31,7 +31,8 @@ INSERT INTO application(name) VALUES ('AMUSEMENT_PARK'), ('AND_WATER_UTILITIES')
   ('MINING'), ('MINI_MART_GAS_STATION'), ('MULTI_FAMILY'), ('NURSING_HOME_ASSISTED_LIVING'), ('OFFICES'), ('OIL_GAS'), ('OTHER'),
   ('POLICE_STATIONS'), ('RESTAURANTS'), ('SCHOOLS'), ('STORES'), ('TELECOMMUNICATIONS'), ('TOWABLE'), ('TRANSPORTATION'),
   ('US_GOVT_PROJECTS'), ('UTILITIES');
-INSERT INTO country VALUES (1, 'US', 'USA'), (2, 'CA', 'Canada'), (3, 'MX', 'Mexico'), (4, 'FR', 'France'), (5, 'IT', 'Italy'), (6, 'ES', 'Spain');
+-- names as distributorDAO.GetNearestDistributor compares them
+INSERT INTO country VALUES (1, 'US', 'United States'), (2, 'CA', 'Canada'), (3, 'MX', 'Mexico'), (4, 'FR', 'France'), (5, 'IT', 'Italy'), (6, 'ES', 'Spain');
 INSERT INTO frequency VALUES (1, '50'), (2, '60');
 -- ids of FuelTypeModel.ID_*
 INSERT INTO fuel_type VALUES (1, 'DIESEL'), (2, 'LP_VAPOR'), (3, 'LP_LIQUID'), (4, 'NATURAL_GAS'), (5, 'WELL_HEAD_GAS'), (6, 'DUAL_FUEL');
