@@ -91,10 +91,16 @@ public static class Program
         #endregion
 
         #region Project
+        // a multipart body with no part (no file given) does not parse: no file
+        async Task<IFormFileCollection> Files(HttpRequest r)
+        {
+            try { return (await r.ReadFormAsync()).Files; }
+            catch (InvalidDataException) { return new FormFileCollection(); }
+        }
+
         async Task<byte[]> FormFile(HttpRequest r, string name)
         {
-            var form = await r.ReadFormAsync();
-            var file = form.Files[name];
+            var file = (await Files(r))[name];
             if (file == null) return null;
             using var ms = new MemoryStream();
             await file.CopyToAsync(ms);
@@ -287,8 +293,7 @@ public static class Program
 
         app.MapPost("/AdditionalInfos/SubmitRequest", async (HttpRequest r, bool isRequest, string comments, int distributorID, string gensetID, int webID) =>
         {
-            var form = await r.ReadFormAsync();
-            string files = string.Join(", ", form.Files.Select(f => f.Name + " (" + f.Length + " bytes)"));
+            string files = string.Join(", ", (await Files(r)).Select(f => f.Name + " (" + f.Length + " bytes)"));
             Mail("distributor " + distributorID, $"{(isRequest ? "request" : "information")} from user {webID} on genset {gensetID}: {comments} [{files}]");
             return Ok(true);
         });
