@@ -17,7 +17,7 @@ namespace QuickSizeCalculation
 
       int[] pipe_diameter_mm = { 51, 64, 77, 89, 102, 127, 153, 204, 254, 305, 356, 406, 457, 508, 559, 610, 660 };
 
-      int nbDiametersStep = 16;
+      int nbDiametersStep = 17;
 
       double surface_roughness = 0.0337590698465164;  //average surface roughness
     
@@ -116,7 +116,7 @@ namespace QuickSizeCalculation
             double total_system_pressure_drop_hg = total_system_pressure_drop_kpa * 0.295;
             double[] result_array = { total_system_pressure_drop_kpa, total_system_pressure_drop_h2o, total_system_pressure_drop_hg };
 
-            total_system_pressure_drop_result.Add(index, result_array);
+            total_system_pressure_drop_result[index] = result_array;
 
 
             double maximum_pressure_drop_allowed = CalculateMaximumPressureDropAllowed();

@@ -539,7 +539,7 @@ namespace QuickSizeCalculation
                                                      select x)
             {
                 list.AddRange(loadStepModel5.listeLoads);
-                double num10 = HarmonicCalculation.Calculate(this.project_settings, genset, list, (double)genset.nb_gensets);
+                double num10 = HarmonicCalculation.Calculate(this.project_settings, genset, list, (int)genset.nb_gensets);
                 genset.step_vthd_dict.Add(loadStepModel5.id, num10);
                 if (genset.max_vthd == null || (genset.max_vthd.GetValueOrDefault() == 0.0 && genset.max_vthd != null) || (double)genset.max_vthd < num10)
                 {
