@@ -55,7 +55,7 @@ INSERT INTO generator_country VALUES (last_insert_rowid(), 3);");
 
             var g = result.listeGenerators.ToDictionary(x => x.name, x => x.generator_acceptance);
             Assert.Equal("G150", result.OptimumGenerator.name);   // the smallest accepted one
-            Assert.Equal(142.5, result.OptimumGenerator.generator_derate.derated_kw, 6);
+            Assert.Equal((142.5, "150C"), (result.OptimumGenerator.generator_derate.derated_kw, result.OptimumGenerator.calc_alt_temp_rise));
             Assert.Equal((true, "Optimum generator"), (g["G150"].optimum, g["G150"].reject_reason));
             Assert.Equal((true, false), (g["G200"].accepted, g["G200"].optimum));
             Assert.Equal((false, true, "Running load higher than the maximum load"), (g["G50"].accepted, g["G50"].higher_than_max_load, g["G50"].reject_reason));
