@@ -38,7 +38,12 @@ namespace Quicksize.Tests
             { RedirectStandardOutput = true, WorkingDirectory = Dir });
             _server.OutputDataReceived += (s, e) => { };
             _server.BeginOutputReadLine();
-            ConfigurationManager.AppSettings["UrlApi"] = url;
+            // in the test host's config file: an in-memory setting can be lost when log4net reads the settings at the same time
+            var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            config.AppSettings.Settings.Remove("UrlApi");
+            config.AppSettings.Settings.Add("UrlApi", url);
+            config.Save();
+            ConfigurationManager.RefreshSection("appSettings");
             using var client = new HttpClient();
             for (int i = 0; i < 100; i++, Thread.Sleep(200))
                 try { if (client.GetAsync(url + "Utility/Ping").Result.IsSuccessStatusCode) return; } catch (AggregateException) { }
