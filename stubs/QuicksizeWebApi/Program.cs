@@ -1,9 +1,9 @@
 // Stand-in for the Quicksize web API (the server that 008_QuicksizeWebApiWrapper calls), which cannot be had.
 // Start: dotnet run --project stubs/QuicksizeWebApi -- --urls http://127.0.0.1:5080 --db <path of GensetData.db>
 // Projects are stored (in memory), listed per web user, returned as bytes, shared and deleted; the database
-// routes serve the GensetData file given by --db (its revision read from the REVISION table, the file gzipped).
+// routes serve the GensetData file given by --db (its revision read from its revision table, the file gzipped).
 // Accounts, sign-in, the password token and mails are a plain stand-in: accounts kept in memory, mails and
-// requests recorded (printed to the console).
+// requests printed to the console, not sent.
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -31,7 +31,6 @@ public static class Program
         var gate = new object();
         var projects = new List<Project>();
         var accounts = new List<JsonObject>();
-        var mails = new List<string>();
         int lastProjectId = 0, lastAccountId = 0;
 
         async Task<JsonObject> Body(HttpRequest r) => (JsonObject)await JsonNode.ParseAsync(r.Body) ?? new JsonObject();
@@ -42,7 +41,7 @@ public static class Program
             : accounts.FirstOrDefault(a => string.Equals(Str(a, "email"), email, StringComparison.OrdinalIgnoreCase));
         JsonObject ByLogin(string login, string password) => string.IsNullOrEmpty(login) ? null
             : accounts.FirstOrDefault(a => Str(a, "login") == login && (password == null || Str(a, "password") == password));
-        void Mail(string to, string what) { lock (gate) mails.Add(to + ": " + what); Console.WriteLine("mail to " + to + ": " + what); }
+        void Mail(string to, string what) => Console.WriteLine("mail to " + to + ": " + what);
         static IResult Ok(object value) => Results.Json(value);
 
         JsonObject AddAccount(JsonObject user)
