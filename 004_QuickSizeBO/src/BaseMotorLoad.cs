@@ -16,7 +16,6 @@ namespace QuickSizeBO
         #region private
         private double _power;
         private LoadUnitModel _load_unit;
-        private ObservableCollection<LoadUnitModel> _load_units;
         private double? _starting_power;
         private double? _efficiency;
         private double? rpf;
@@ -87,19 +86,6 @@ namespace QuickSizeBO
                     _load_unit = value;
                     OnPropertyChanged("load_unit");
                     LoadCalculation.Calculate(this, _projectSettings);
-                }
-            }
-        }
-
-        public ObservableCollection<LoadUnitModel> LoadUnits
-        {
-            get { return _load_units; }
-            set
-            {
-                if (_load_units != value)
-                {
-                    _load_units = value;
-                    OnPropertyChanged("LoadUnits");
                 }
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.ObjectModel;
 
 namespace QuickSizeBO
 {
@@ -11,10 +10,8 @@ namespace QuickSizeBO
         #region private
         private double _power;
         private LoadUnitModel _load_unit;
-        private ObservableCollection<LoadUnitModel> _load_units;
         private double? rpf;
         private double? spf;
-        private ObservableCollection<LightingTypeModel> _lightingTypes;
         private LightingTypeModel _lighting_type;
         private bool? _input_filtering;
         #endregion
@@ -59,19 +56,6 @@ namespace QuickSizeBO
             }
         }
 
-        public ObservableCollection<LoadUnitModel> LoadUnits
-        {
-            get { return _load_units; }
-            set
-            {
-                if (_load_units != value)
-                {
-                    _load_units = value;
-                    OnPropertyChanged("LoadUnits");
-                }
-            }
-        }
-
         public double? RPF
         {
             get { return rpf; }
@@ -96,19 +80,6 @@ namespace QuickSizeBO
                     spf = value;
                     OnPropertyChanged("SPF");
                     LoadCalculation.Calculate(this, _projectSettings);
-                }
-            }
-        }
-
-        public ObservableCollection<LightingTypeModel> LightingTypes
-        {
-            get { return _lightingTypes; }
-            set
-            {
-                if (_lightingTypes != value)
-                {
-                    _lightingTypes = value;
-                    OnPropertyChanged("LightingTypes");
                 }
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.ObjectModel;
 
 namespace QuickSizeBO
 {
@@ -11,7 +10,6 @@ namespace QuickSizeBO
         #region private
         private double _power;
         private LoadUnitModel _load_unit;
-        private ObservableCollection<LoadUnitModel> _load_units;
         private double? rpf;
         private double? spf;
         private bool _can_turn_on_off;
@@ -54,19 +52,6 @@ namespace QuickSizeBO
                     _load_unit = value;
                     OnPropertyChanged("load_unit");
                     LoadCalculation.Calculate(this, _projectSettings);
-                }
-            }
-        }
-
-        public ObservableCollection<LoadUnitModel> LoadUnits
-        {
-            get { return _load_units; }
-            set
-            {
-                if (_load_units != value)
-                {
-                    _load_units = value;
-                    OnPropertyChanged("LoadUnits");
                 }
             }
         }
