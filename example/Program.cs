@@ -1,5 +1,5 @@
 // The libraries as the Quicksize application uses them (see README): a project with a few loads, their figures,
-// generator sizing against a GensetData.db made from the DAL's script, the project file saved and read back,
+// generator sizing against a GensetData.db made from the DAL's script and three sample generators, the project file saved and read back,
 // uploaded and listed through the web API (the stand-in), and the database downloaded and decompressed.
 using System;
 using System.Data.SQLite;
@@ -21,7 +21,8 @@ File.Delete(db);
 using (var cnx = new SQLiteConnection("Data Source=" + db))
 {
     cnx.Open();
-    new SQLiteCommand(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "GensetData.sql")), cnx).ExecuteNonQuery();
+    foreach (string sql in new[] { "GensetData.sql", "SampleGenerators.sql" })
+        new SQLiteCommand(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, sql)), cnx).ExecuteNonQuery();
 }
 
 // A project (480/277 V, 60 Hz, 3 phases, diesel, one generator) and its loads in two steps

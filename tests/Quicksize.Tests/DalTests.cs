@@ -15,11 +15,17 @@ namespace Quicksize.Tests
         /// <summary>
         /// A database built in a temp folder by the DAL's own script 006_QuicksizeDAL/Sql/&lt;name&gt;.sql
         /// </summary>
-        internal static string Db(string name, string extraSql = null)
+        internal static string RepoRoot()
         {
             string root = AppContext.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "006_QuicksizeDAL")))
                 root = Path.GetDirectoryName(root);
+            return root;
+        }
+
+        internal static string Db(string name, string extraSql = null)
+        {
+            string root = RepoRoot();
             string dir = Path.Combine(Path.GetTempPath(), "qs_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string file = Path.Combine(dir, name + ".db");
@@ -103,7 +109,7 @@ namespace Quicksize.Tests
         [Fact]
         public void GeneratorsOfTheProfile()
         {
-            var dao = new GeneratorDAO(Db("GensetData"));
+            var dao = new GeneratorDAO(Db("GensetData", File.ReadAllText(Path.Combine(RepoRoot(), "example", "SampleGenerators.sql"))));
             Func<int, bool, List<GeneratorModel>> get = (temp, ce) => dao.GetAllGenerators(1, false, new VoltageModel { id = 4 }, new FrequencyModel { id = 2 }, 3,
                 new FuelTypeModel { id = 1 }, new GensetApplicationModel { id = 1 }, new AltTempRiseDutyModel { temp = temp }, false, true, false, ce, false, false, false);
             var generators = get(150, false);
