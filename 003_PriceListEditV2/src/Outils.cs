@@ -125,7 +125,7 @@ namespace PriceListEditV2
                 tmp = str.Substring(i, 1) + tmp;
                 if (tmp.Length == 3)
                 {
-                    strDec = " " + tmp + strDec;
+                    strDec = (i > 0 ? " " : "") + tmp + strDec;
                     tmp = "";
                 }
                 i -= 1;
@@ -374,7 +374,7 @@ namespace PriceListEditV2
 
                     //pas d'affichage du prix si c'est -1 car cela indique que l'option n'a pas été proposée ici.
                     builder.InsertCell();
-                    if (!((opd.prixOffre == "-1") | (opd.prixOffre == "")))
+                    if (!((opd.prixOffre == FormatMontantSymbole("-1", GestionnaireVariable.TAUX, GestionnaireVariable.SYMBOLE, 0)) | (opd.prixOffre == "")))
                     {
                         builder.Write(prefix + opd.prixOffre + suffix);
                     }

@@ -44,9 +44,7 @@ namespace PriceListEditV2
             foreach (Bookmark signet in doc.Range.Bookmarks)
             {
                 string nom = signet.Name;
-                if (nom.StartsWith("DDD_"))
-                    Outils.insertSignetParNom(signet, donnees, doc, log);
-                else if (nom.ToUpper().StartsWith("IMG_GE"))
+                if (nom.ToUpper().StartsWith("IMG_GE"))
                     Outils.insertSignetImage(signet, donnees, doc, modeles);
                 else if (nom.StartsWith("TAB_PLUSVALUE_") || nom.StartsWith("TAB_MOINSVALUE_"))
                     Outils.insertSignetTableau(signet, donnees, doc);
@@ -55,6 +53,9 @@ namespace PriceListEditV2
                 else if (donnees.optionsManuelles.ContainsKey(nom))
                     Outils.insertSignetManuel(signet, donnees, doc);
             }
+            // les variables en dernier : aussi celles des documents insérés
+            foreach (Bookmark signet in doc.Range.Bookmarks.Where(b => b.Name.StartsWith("DDD_")))
+                Outils.insertSignetParNom(signet, donnees, doc, log);
             doc.Save(args[2]);
             log.Info("Document enregistré : " + args[2]);
             return 0;

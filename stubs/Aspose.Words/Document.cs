@@ -12,7 +12,7 @@ using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace Aspose.Words
 {
-    public enum NodeType { Any, Document, Body, Paragraph, Table, Row, Cell, Run, BookmarkStart, BookmarkEnd, Other }
+    public enum NodeType { Any, Paragraph, Table, BookmarkStart, BookmarkEnd, Other }
 
     public enum ImportFormatMode { UseDestinationStyles }
 
@@ -41,7 +41,7 @@ namespace Aspose.Words
             {
                 var part = Main.StyleDefinitionsPart;
                 if (part == null) return new Style[0];
-                return part.Styles.Elements<W.Style>().Select(s => new Style(s.StyleName == null ? s.StyleId?.Value : s.StyleName.Val?.Value)).ToList();
+                return part.Styles.Elements<W.Style>().Select(s => new Style(s.StyleName?.Val?.Value ?? s.StyleId?.Value)).ToList();
             }
         }
 
@@ -60,7 +60,7 @@ namespace Aspose.Words
 
     public class Section
     {
-        public Section(Body body) { Body = body; }
+        internal Section(Body body) { Body = body; }
         public Body Body { get; }
     }
 
@@ -105,6 +105,7 @@ namespace Aspose.Words
         public NodeImporter(Document srcDoc, Document dstDoc, ImportFormatMode mode) { _src = srcDoc; _dst = dstDoc; }
 
         // Copies the node; bookmark and picture ids are renumbered and pictures copied into the destination package.
+        // Style names are kept (the destination's styles apply); other parts (numbering, hyperlinks) are not copied.
         public Node ImportNode(Node srcNode, bool isImportChildren)
         {
             OpenXmlElement copy = srcNode.Element.CloneNode(isImportChildren);

@@ -24,15 +24,13 @@ namespace Aspose.Words
         private W.Table _table;
         private W.TableRow _row;
         private W.Paragraph _afterTable;
-        internal W.JustificationValues? Alignment;
-        internal W.TableVerticalAlignmentValues? CellAlignment;
 
         public DocumentBuilder(Document doc)
         {
             _doc = doc;
             Font = new Font();
-            ParagraphFormat = new ParagraphFormat(this);
-            CellFormat = new Tables.CellFormat(this);
+            ParagraphFormat = new ParagraphFormat();
+            CellFormat = new Tables.CellFormat();
             var body = doc.BodyElement;
             MoveTo(body.Descendants<W.Paragraph>().FirstOrDefault() ?? body.PrependChild(new W.Paragraph()));
         }
@@ -44,8 +42,6 @@ namespace Aspose.Words
         public Tables.CellFormat CellFormat { get; }
 
         public Paragraph CurrentParagraph { get { return new Paragraph(_para, _doc); } }
-
-        internal W.Paragraph Para { get { return _para; } }
 
         private void MoveTo(W.Paragraph para, OpenXmlElement prev = null)
         {
@@ -88,8 +84,13 @@ namespace Aspose.Words
             MoveTo((W.Paragraph)child.Parent, child.PreviousSibling());
         }
 
+        // The paragraph and cell formats set on the builder apply to where the text goes.
         public void Write(string text)
         {
+            if (ParagraphFormat.Alignment.HasValue)
+                (_para.ParagraphProperties ?? _para.PrependChild(new W.ParagraphProperties())).Justification = new W.Justification { Val = W.JustificationValues.Center };
+            if (CellFormat.VerticalAlignment.HasValue && _para.Parent is W.TableCell cell)
+                (cell.TableCellProperties ?? cell.PrependChild(new W.TableCellProperties())).TableCellVerticalAlignment = new W.TableCellVerticalAlignment { Val = W.TableVerticalAlignmentValues.Center };
             Insert(new W.Run(Font.ToRunProperties(), new W.Text(text ?? "") { Space = SpaceProcessingModeValues.Preserve }));
         }
 
@@ -119,10 +120,7 @@ namespace Aspose.Words
         {
             if (_row == null) _row = _table.AppendChild(new W.TableRow());
             var para = new W.Paragraph();
-            if (Alignment.HasValue) para.AppendChild(new W.ParagraphProperties(new W.Justification { Val = Alignment.Value }));
-            var cell = new W.TableCell(new W.TableCellProperties(), para);
-            if (CellAlignment.HasValue) cell.TableCellProperties.TableCellVerticalAlignment = new W.TableCellVerticalAlignment { Val = CellAlignment.Value };
-            _row.AppendChild(cell);
+            _row.AppendChild(new W.TableCell(para));
             MoveTo(para);
         }
 
@@ -203,19 +201,7 @@ namespace Aspose.Words
 
     public class ParagraphFormat
     {
-        private readonly DocumentBuilder _builder;
-        internal ParagraphFormat(DocumentBuilder builder) { _builder = builder; }
-
-        // Applies to the current paragraph and to the cells inserted next.
-        public ParagraphAlignment Alignment
-        {
-            set
-            {
-                _builder.Alignment = W.JustificationValues.Center;
-                var para = _builder.Para;
-                (para.ParagraphProperties ?? para.PrependChild(new W.ParagraphProperties())).Justification = new W.Justification { Val = W.JustificationValues.Center };
-            }
-        }
+        public ParagraphAlignment? Alignment { internal get; set; }
     }
 }
 

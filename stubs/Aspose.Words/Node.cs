@@ -37,10 +37,8 @@ namespace Aspose.Words
         {
             get
             {
-                var e = Element;
-                return e is W.Document ? NodeType.Document : e is W.Body ? NodeType.Body : e is W.Paragraph ? NodeType.Paragraph
-                    : e is W.Table ? NodeType.Table : e is W.TableRow ? NodeType.Row : e is W.TableCell ? NodeType.Cell : e is W.Run ? NodeType.Run
-                    : e is W.BookmarkStart ? NodeType.BookmarkStart : e is W.BookmarkEnd ? NodeType.BookmarkEnd : NodeType.Other;
+                return Element is W.Paragraph ? NodeType.Paragraph : Element is W.Table ? NodeType.Table
+                    : Element is W.BookmarkStart ? NodeType.BookmarkStart : Element is W.BookmarkEnd ? NodeType.BookmarkEnd : NodeType.Other;
             }
         }
 

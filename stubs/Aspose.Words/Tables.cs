@@ -25,18 +25,6 @@ namespace Aspose.Words.Tables
 
     public class CellFormat
     {
-        private readonly DocumentBuilder _builder;
-        internal CellFormat(DocumentBuilder builder) { _builder = builder; }
-
-        // Applies to the current cell and to the cells inserted next.
-        public CellVerticalAlignment VerticalAlignment
-        {
-            set
-            {
-                _builder.CellAlignment = W.TableVerticalAlignmentValues.Center;
-                var cell = _builder.Para.Parent as W.TableCell;
-                if (cell != null) cell.TableCellProperties.TableCellVerticalAlignment = new W.TableCellVerticalAlignment { Val = W.TableVerticalAlignmentValues.Center };
-            }
-        }
+        public CellVerticalAlignment? VerticalAlignment { internal get; set; }
     }
 }
