@@ -174,6 +174,8 @@ namespace QuicksizeDAL
 
             if (id_accessories != null)
                 this._queryBuilder.AppendFormat("AND {0} IN ({1}) ", ID_ACCESSORY, string.Join(",", id_accessories.Select(iid => iid.ToString()).ToArray()));
+            else
+                this._queryBuilder.AppendFormat("AND {0} IS NOT NULL ", ID_ACCESSORY);
 
             try
             {
