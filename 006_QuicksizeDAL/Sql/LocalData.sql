@@ -4,7 +4,7 @@
 
 CREATE TABLE alt_temp_rise_duty(id INTEGER PRIMARY KEY, name TEXT, temp NUMERIC);
 CREATE TABLE application(id INTEGER PRIMARY KEY, name TEXT);
-CREATE TABLE country(id INTEGER PRIMARY KEY, fips TEXT, name TEXT);
+CREATE TABLE country(id INTEGER PRIMARY KEY, name TEXT);
 CREATE TABLE frequency(id INTEGER PRIMARY KEY, name TEXT);
 CREATE TABLE fuel_type(id INTEGER PRIMARY KEY, name TEXT);
 CREATE TABLE genset_application(id INTEGER PRIMARY KEY, name TEXT);
@@ -32,7 +32,7 @@ INSERT INTO application(name) VALUES ('AMUSEMENT_PARK'), ('AND_WATER_UTILITIES')
   ('POLICE_STATIONS'), ('RESTAURANTS'), ('SCHOOLS'), ('STORES'), ('TELECOMMUNICATIONS'), ('TOWABLE'), ('TRANSPORTATION'),
   ('US_GOVT_PROJECTS'), ('UTILITIES');
 -- names as distributorDAO.GetNearestDistributor compares them
-INSERT INTO country VALUES (1, 'US', 'United States'), (2, 'CA', 'Canada'), (3, 'MX', 'Mexico'), (4, 'FR', 'France'), (5, 'IT', 'Italy'), (6, 'ES', 'Spain');
+INSERT INTO country VALUES (1, 'United States'), (2, 'Canada'), (3, 'Mexico'), (4, 'France'), (5, 'Italy'), (6, 'Spain');
 INSERT INTO frequency VALUES (1, '50'), (2, '60');
 -- ids of FuelTypeModel.ID_*
 INSERT INTO fuel_type VALUES (1, 'DIESEL'), (2, 'LP_VAPOR'), (3, 'LP_LIQUID'), (4, 'NATURAL_GAS'), (5, 'WELL_HEAD_GAS'), (6, 'DUAL_FUEL');
