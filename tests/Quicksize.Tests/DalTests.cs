@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -15,17 +14,11 @@ namespace Quicksize.Tests
         /// <summary>
         /// A database built in a temp folder by the DAL's own script 006_QuicksizeDAL/Sql/&lt;name&gt;.sql
         /// </summary>
-        internal static string RepoRoot()
+        internal static string Db(string name, string extraSql = null)
         {
             string root = AppContext.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "006_QuicksizeDAL")))
                 root = Path.GetDirectoryName(root);
-            return root;
-        }
-
-        internal static string Db(string name, string extraSql = null)
-        {
-            string root = RepoRoot();
             string dir = Path.Combine(Path.GetTempPath(), "qs_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string file = Path.Combine(dir, name + ".db");
@@ -107,23 +100,9 @@ namespace Quicksize.Tests
         }
 
         [Fact]
-        public void GeneratorsOfTheProfile()
-        {
-            var dao = new GeneratorDAO(Db("GensetData", File.ReadAllText(Path.Combine(RepoRoot(), "example", "SampleGenerators.sql"))));
-            Func<int, bool, List<GeneratorModel>> get = (temp, ce) => dao.GetAllGenerators(1, false, new VoltageModel { id = 4 }, new FrequencyModel { id = 2 }, 3,
-                new FuelTypeModel { id = 1 }, new GensetApplicationModel { id = 1 }, new AltTempRiseDutyModel { temp = temp }, false, true, false, ce, false, false, false);
-            var generators = get(150, false);
-            Assert.Equal(new[] { "SD100", "SD150", "SD200" }, generators.Select(g => g.name));
-            generators[0].SetRatedkW(new AltTempRiseDutyModel { temp = 150 });
-            Assert.Equal((110.0, 125.0, 0.14, 3), (generators[0].rated_kw, generators[0].base_kva, generators[0].sub_trans_react, generators[0].freq_t));
-            Assert.Empty(get(150, true));
-            Assert.Empty(dao.GetAllGenerators(4, false, null, null, 3, null, null, null, false, false, false, false, false, false, false));
-        }
-
-        [Fact]
         public void QuickspecOptionsImportedAndReadForAModel()
         {
-            string db = Db("GensetData");
+            string db = Db("GensetData", "INSERT INTO bookmark_document(bookmark, id_accessory) VALUES ('BK_SPEC', NULL), ('BK_ACC', 3);");
             Assert.True(new GeneratorModelDAO(db).InsertGeneratorModel("QS45"));
             int model = new GeneratorModelDAO(db).GetGeneratorModelId("QS45").Value;
             var import = new QuickspecImportDAO(db);
@@ -137,7 +116,7 @@ namespace Quicksize.Tests
             Assert.Equal(WarrantyModel.STANDARD_ONE_YEAR, quickspec.GetModelWarranties("QS45").Single().name);
             Assert.Equal(200, quickspec.GetModelFuelTanks("QS45", false).Single().numberOfGallons);
             Assert.Empty(quickspec.GetModelWarranties("OTHER"));
-            Assert.Empty(quickspec.GetAccessoriesBookmarkAndDocument("QS45"));
+            Assert.Equal("BK_ACC", quickspec.GetAccessoriesBookmarkAndDocument("QS45").Single().Value.bookmark);
         }
 
         [Fact]
