@@ -11,13 +11,13 @@ namespace Quicksize.Tests
     public class CalculationTests
     {
         // 150C rating kW; base altitude 500 m, 1 % per 100 m; base kVA = 1.25 kW; base frequency dip 10 %
-        static string Gen(string name, double kw, double freqDipKw = 1000, double xd = 0) => FormattableString.Invariant(
+        static string Gen(string name, double kw, double freqDipKw = 1000, double xd = 0, double startKw = 1000, double startKva = 1000) => FormattableString.Invariant(
             $@"INSERT INTO model(name) VALUES ('{name}');
 INSERT INTO generator(id_model, id_voltage, id_frequency, phase, id_fuel_type, id_genset_application_level, alt_temp_rise_150C,
   base_alt, base_alt_derate, slope_alt_derate, base_temp, base_temp_derate, slope_temp_derate, base_kva, starting_kw, starting_kva,
   base_freq_dip_kw, base_freq_dip, k_factor, regen_kw, sub_trans_react, freq_x1, freq_x2, freq_x3, freq_x4, freq_t, freq_t_x1, freq_t_x2,
   freq_t_x3, freq_t_x4, alt_x1, alt_x2, alt_x3, alt_x4, alt_t, alt_t_x1, alt_t_x2, alt_t_x3, alt_t_x4)
-  VALUES (last_insert_rowid(), 4, 2, 3, 1, 1, {kw}, 500, 100, 1, 40, 5, 2, {kw * 1.25}, 1000, 1000, {freqDipKw}, 10, 0, 0, {xd},
+  VALUES (last_insert_rowid(), 4, 2, 3, 1, 1, {kw}, 500, 100, 1, 40, 5, 2, {kw * 1.25}, {startKw}, {startKva}, {freqDipKw}, 10, 0, 0, {xd},
   1, 0, 0, 0, 1, 1, 0, 0, 0, 1, 0, 0, 0, 1, 1, 0, 0, 0);
 INSERT INTO generator_country VALUES (last_insert_rowid(), 3);");
 
@@ -28,7 +28,7 @@ INSERT INTO generator_country VALUES (last_insert_rowid(), 3);");
                 phase = 3, qte_gens = 1, alt_temp_rise_duty = new AltTempRiseDutyModel { temp = 150 } };
             project.profile_engine = new ProfileEngineModel { fuel_type = new FuelTypeModel { id = 1 }, genset_application = new GensetApplicationModel { id = 1 },
                 min_load = 0.3, max_load = 1 };
-            project.profile_requirements = new ProfileRequirementsModel { voltage_dip = 0.35, frequency_dip = 0.1, harmonic_distorsion = vthd };
+            project.profile_requirements = new ProfileRequirementsModel { voltage_dip = 0.2, frequency_dip = 0.1, harmonic_distorsion = vthd };
             project.profile_site = new ProfileSiteModel { altitude = 1000, max_ambiant_temp = 30 };   // 5 % altitude derate
             return new FinalCalculation(project, loads.ToList(), 3, DalTests.Db("GensetData", generators)).Calculation();
         }
@@ -75,6 +75,20 @@ INSERT INTO generator_country VALUES (last_insert_rowid(), 3);");
             Assert.Equal((true, "Exceeds the maximum frequency dip at step 1"), (g["DIP"].exceeds_frequency_dip, g["DIP"].reject_reason));
             Assert.Equal((true, "Exceeds the maximum VTHD at step 1"), (g["THD"].exceeds_voltage_harmonics, g["THD"].reject_reason));
             Assert.Equal((true, "Phase A overloaded"), (g["PHASE"].phase_overloaded, g["PHASE"].reject_reason));
+        }
+
+        [Fact]
+        public void RegenerativeElevator_RejectedForStartingPower_VoltageDip_RegenKw()
+        {
+            // running 10 hp * 0.746 / 0.9 = 8.29 kW, all of it regenerated; starting 10 hp * 5.95 = 59.5 kVA at PF 0.35 = 20.8 kW
+            var elevator = Load(new ElevatorLoad(null, null) { power = 10, regenerative_drive = true }, 1, 0);
+            // voltage dip 59.5 / 100 * 35 % = 20.8 % > 20 %; the generators take back no regenerated kW
+            var result = Size(Gen("SP", 20, startKw: 20) + Gen("VDIP", 20, startKva: 100) + Gen("REGEN", 20), null, elevator);
+
+            var g = result.listeGenerators.ToDictionary(x => x.name, x => x.generator_acceptance);
+            Assert.Equal((true, "Not enough starting power"), (g["SP"].not_enough_starting_power, g["SP"].reject_reason));
+            Assert.Equal((true, "Exceeds the maximum voltage dip at step 1"), (g["VDIP"].exceeds_voltage_dip, g["VDIP"].reject_reason));
+            Assert.Equal((false, "Not enough regenerative kW"), (g["REGEN"].accepted, g["REGEN"].reject_reason));
         }
     }
 }
