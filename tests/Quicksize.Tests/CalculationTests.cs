@@ -46,7 +46,8 @@ INSERT INTO generator_country VALUES (last_insert_rowid(), 3);");
         public void TwoSteps_OptimumIsTheSmallestAccepted_OthersRejectedForMaxAndMinLoad_VirtualStepForTheOnOffLoad()
         {
             var onOff = Load(new MiscLinearLoad(null, null) { can_turn_on_off = true }, 2, 40);
-            var result = Size(Gen("G200", 200) + Gen("G150", 150) + Gen("G50", 50) + Gen("G1000", 1000), null,
+            var result = Size(Gen("G200", 200) + Gen("G150", 150) + Gen("G50", 50) + Gen("G1000", 1000)
+                + Gen("NOT_SOLD_HERE", 150) + "DELETE FROM generator_country WHERE rowid = last_insert_rowid();", null,
                 Load(new MiscLinearLoad(null, null), 1, 60), onOff);
 
             Assert.Equal(new[] { (1, false), (2, false), (3, true) }, result.listeSteps.Select(s => (s.id, s.isVirtual)));
@@ -54,6 +55,7 @@ INSERT INTO generator_country VALUES (last_insert_rowid(), 3);");
             Assert.Equal(100, result.powerCalculationResult.RunningLoadCalculation.kW.Value, 6);
 
             var g = result.listeGenerators.ToDictionary(x => x.name, x => x.generator_acceptance);
+            Assert.Equal(new[] { "G1000", "G150", "G200", "G50" }, g.Keys.OrderBy(k => k));   // only the country's generators
             Assert.Equal("G150", result.OptimumGenerator.name);   // the smallest accepted one
             Assert.Equal((142.5, "150C"), (result.OptimumGenerator.generator_derate.derated_kw, result.OptimumGenerator.calc_alt_temp_rise));
             Assert.Equal((true, "Optimum generator"), (g["G150"].optimum, g["G150"].reject_reason));
