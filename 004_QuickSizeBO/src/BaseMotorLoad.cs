@@ -223,6 +223,7 @@ namespace QuickSizeBO
                 {
                     _liste_letters = value;
                     OnPropertyChanged("liste_letters");
+                    LoadCalculation.Calculate(this, _projectSettings);
                 }
             }
         }

@@ -11,7 +11,6 @@ namespace QuickSizeBO
         public String name { get; set; }
         public double RPF { get; set; }
         public double SPF { get; set; }
-        public double ITHD { get; set; }
         public double[] ICHD { get; set; }
 
         public LightingTypeModel()

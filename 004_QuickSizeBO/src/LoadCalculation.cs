@@ -131,7 +131,7 @@ namespace QuickSizeBO
                     MedicalEquipmentLoad medical = (MedicalEquipmentLoad)load;
                     rpf = Pick(medical.RPF, 0, DEFAULT_RPF);
                     spf = Pick(medical.SPF, 0, rpf);
-                    rkVA = InputKVA(load, projectSettings, medical.power, UnitName(medical.load_unit), rpf);
+                    rkVA = medical.running_kva;
                     skVA = medical.peak_kva;
                 }
 
@@ -142,6 +142,9 @@ namespace QuickSizeBO
                 skW = startkVA * spf;
                 skVAR = startkVA * Sin(spf);
             }
+
+            // amps with no project voltage (a load read from a file): its figures stay as they are
+            if (double.IsNaN(rkW)) return;
 
             SetResult(running, rkW * load.LoadFactor, rkVAR * load.LoadFactor, rpf);
             SetResult(starting, skW, skVAR, spf);
@@ -173,11 +176,12 @@ namespace QuickSizeBO
             rpf = Pick(motor.RPF, singlePhase == null ? 0 : singlePhase.RPF, DEFAULT_RPF);
             double eff = Pick(motor.efficiency, 0, DEFAULT_EFFICIENCY);
 
-            // rated HP
+            // rated HP; a power in KWE, kVA or amps is the motor's input, turned into HP through its efficiency
+            bool input = unit == "KWE" || unit == "KW" || unit == "KVA" || unit == "AMPS";
+            double? inputkVA = unit == "KVA" || unit == "AMPS" ? InputKVA(motor, projectSettings, motor.power, unit, 1) : (double?)null;
             double hp;
             if (unit == "KWM") hp = motor.power / KW_PER_HP;
-            else if (unit == "KWE" || unit == "KW") hp = motor.power * eff / KW_PER_HP;
-            else if (unit == "KVA" || unit == "AMPS") hp = InputKVA(motor, projectSettings, motor.power, unit, rpf) * rpf * eff / KW_PER_HP;
+            else if (input) hp = (inputkVA * rpf ?? motor.power) * eff / KW_PER_HP;
             else if (unit == "TONS" || unit == "BTU_HR")
             {
                 double tons = unit == "TONS" ? motor.power : motor.power / BTU_HR_PER_TON;
@@ -192,17 +196,18 @@ namespace QuickSizeBO
                     ?? motor.motor_data.OrderByDescending(d => d.hp).First();
                 rpf = Pick(motor.RPF, singlePhase == null ? data.RPF : singlePhase.RPF, DEFAULT_RPF);
                 eff = Pick(motor.efficiency, data.efficiency, DEFAULT_EFFICIENCY);
+                if (input) hp = (inputkVA * rpf ?? motor.power) * eff / KW_PER_HP;
             }
 
             // running
-            double runHp = motor.loaded && motor.bhp > 0 ? motor.bhp : hp;
+            bool atBhp = motor.loaded && motor.bhp > 0;
             bool vfd = motor.starting_method != null && motor.starting_method.name == BaseMotorLoad.VFD;
             if (vfd)
             {
                 eff *= Pick(motor.vfd_efficiency, 0, DEFAULT_VFD_EFFICIENCY);
                 rpf = Pick(motor.RPF, 0, DEFAULT_VFD_RPF);
             }
-            rkW = runHp * KW_PER_HP / eff;
+            rkW = input && !atBhp ? inputkVA * rpf ?? motor.power : (atBhp ? motor.bhp : hp) * KW_PER_HP / eff;
             double heatingkW = 0;
             int compressors = 1;
             if (ac != null && unit != "AMPS")
@@ -262,11 +267,11 @@ namespace QuickSizeBO
         private static double AmpsToKVA(ALoadInfos load, ProjectModel projectSettings, double amps)
         {
             if (projectSettings == null || projectSettings.profile_electrical == null || projectSettings.profile_electrical.voltage == null)
-                return 0;
+                return double.NaN;
             // "480", "120/208", "277/480"...: the highest is line to line
             List<double> volts = Regex.Matches(projectSettings.profile_electrical.voltage.name ?? "", @"\d+(\.\d+)?")
                 .Cast<Match>().Select(m => double.Parse(m.Value, CultureInfo.InvariantCulture)).ToList();
-            if (volts.Count == 0) return 0;
+            if (volts.Count == 0) return double.NaN;
             double lineToLine = volts.Max();
             double lineToNeutral = volts.Count > 1 ? volts.Min() : lineToLine / Math.Sqrt(3);
 

@@ -3,13 +3,12 @@ using System;
 namespace QuickSizeBO
 {
     /// <summary>
-    /// Load medical equipment (imaging): a momentary peak kVA and a voltage dip limit
+    /// Load medical equipment (imaging): a running kVA, a momentary peak kVA and a voltage dip limit (no load unit, as the welder)
     /// </summary>
     public class MedicalEquipmentLoad : ALoadInfos
     {
         #region private
-        private double _power;
-        private LoadUnitModel _load_unit;
+        private double _running_kva;
         private double? rpf;
         private double? spf;
         private double? _peak_kva;
@@ -28,31 +27,17 @@ namespace QuickSizeBO
 
         #region public
         /// <summary>
-        /// Power, in load_unit
+        /// Running kVA (stand-by, between exposures)
         /// </summary>
-        public double power
+        public double running_kva
         {
-            get { return _power; }
+            get { return _running_kva; }
             set
             {
-                if (_power != value)
+                if (_running_kva != value)
                 {
-                    _power = value;
-                    OnPropertyChanged("power");
-                    LoadCalculation.Calculate(this, _projectSettings);
-                }
-            }
-        }
-
-        public LoadUnitModel load_unit
-        {
-            get { return _load_unit; }
-            set
-            {
-                if (_load_unit != value)
-                {
-                    _load_unit = value;
-                    OnPropertyChanged("load_unit");
+                    _running_kva = value;
+                    OnPropertyChanged("running_kva");
                     LoadCalculation.Calculate(this, _projectSettings);
                 }
             }

@@ -9,7 +9,6 @@ namespace QuickSizeBO
     {
         public int id { get; set; }
         public String name { get; set; }
-        public double ITHD { get; set; }
         public double[] ICHD { get; set; }
 
         public MotorVFDTypeModel()

@@ -38,6 +38,11 @@ namespace Quicksize.Tests
             return motor;
         }
 
+        internal static LightingLoad Lighting(ProjectModel project)
+        {
+            return new LightingLoad(null, project) { name = "Lighting", power = 20, load_unit = new LoadUnitModel { name = "AMPS" } };
+        }
+
         private static void AssertFigures(LoadCalculationResult r, double kW, double kVA)
         {
             Assert.Equal(kW, r.kW.Value, 3);
@@ -68,6 +73,20 @@ namespace Quicksize.Tests
 
             motor.starting_method = new MotorStartingMethodModel { name = "AUTOTRANSFORMER_W_65", skva_factor = 0.42 };
             Assert.Equal(297.5 * 0.42, motor.calculation_result.StartingLoadCalculation.kVA.Value, 3);
+        }
+
+        [Fact]
+        public void PowerGivenAtTheInputIsDrawnAsIs()
+        {
+            // 20 A on 3 phases at 480 V, PF 0.85 by default
+            AssertFigures(Lighting(Project()).calculation_result.RunningLoadCalculation, 16.628 * 0.85, 16.628);
+
+            var motor = Motor(Project());
+            motor.motor_data = new List<MotorDataModel> { new MotorDataModel { hp = 15, efficiency = 0.8, RPF = 0.8 } };
+            motor.efficiency = null;
+            motor.power = 10;
+            motor.load_unit = new LoadUnitModel { name = "KWE" };
+            Assert.Equal(10, motor.calculation_result.RunningLoadCalculation.kW.Value, 6);
         }
 
         [Fact]

@@ -20,6 +20,7 @@ namespace Quicksize.Tests
             var folder = new FileLoadItem();
             folder.children.Add(new FileLoadItem { LoadData = LoadTests.Ups(project) });
             folder.children.Add(new FileLoadItem { LoadData = LoadTests.Motor(project) });
+            folder.children.Add(new FileLoadItem { LoadData = LoadTests.Lighting(project) });
             var root = new FileLoadItem();
             root.children.Add(folder);
             root.children.Add(new FileLoadItem { LoadData = welder });
@@ -44,12 +45,12 @@ namespace Quicksize.Tests
         public void ProjectReadBackHasTheSameLoadsAndFigures()
         {
             var project = LoadTests.Project();
-            var loads = new ALoadInfos[] { LoadTests.Ups(project), LoadTests.Motor(project) };
+            var loads = new ALoadInfos[] { LoadTests.Ups(project), LoadTests.Motor(project), LoadTests.Lighting(project) };
 
             var read = Deserialize.Process(SavedProject());
 
             var readLoads = ProjectHelper.GetAllLoads(read.root);
-            Assert.Equal(new[] { "UPS", "Pump", "Welder" }, readLoads.Select(l => l.name).ToArray());
+            Assert.Equal(new[] { "UPS", "Pump", "Lighting", "Welder" }, readLoads.Select(l => l.name).ToArray());
             Assert.Equal("277/480", read.project.profile_electrical.voltage.name);
             for (int i = 0; i < loads.Length; i++)
             {
@@ -57,8 +58,9 @@ namespace Quicksize.Tests
                 Assert.Equal(loads[i].calculation_result.StartingLoadCalculation.kVA, readLoads[i].calculation_result.StartingLoadCalculation.kVA);
             }
             Assert.Equal(0.3, readLoads[0].CurrentHarmonics[1].value);
-            // a saved LoadFactor of 0 is read as 1
-            Assert.Equal(1, readLoads[2].LoadFactor);
+            // a saved LoadFactor of 0 is read as 1, no input filtering as false
+            Assert.Equal(1, readLoads[3].LoadFactor);
+            Assert.False(((WelderLoad)readLoads[3]).input_filtering);
         }
 
         [Fact]
@@ -68,7 +70,7 @@ namespace Quicksize.Tests
                 .Replace("\"QuicksizeBO.Serialization.SerialisationObject, QuickSizeBO\"", "\"QuickSize.serialisationObject, PowerSolutionsCenter\"")
                 .Replace("\"QuicksizeBO.Serialization.FileLoadItem, QuickSizeBO\"", "\"QuickSize.FileLoadItem, PowerSolutionsCenter\"");
             Assert.Contains("PowerSolutionsCenter", json);
-            Assert.Equal(3, ProjectHelper.GetAllLoads(Deserialize.Process(json).root).Count);
+            Assert.Equal(4, ProjectHelper.GetAllLoads(Deserialize.Process(json).root).Count);
 
             string foreign = json.Replace("\"QuickSizeBO.MotorLoad, QuickSizeBO\"", "\"System.IO.FileInfo, System.IO.FileSystem\"");
             Assert.Throws<JsonSerializationException>(() => Deserialize.Process(foreign));
