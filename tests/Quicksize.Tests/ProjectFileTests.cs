@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using JSONManager;
@@ -24,6 +25,9 @@ namespace Quicksize.Tests
             var root = new FileLoadItem();
             root.children.Add(folder);
             root.children.Add(new FileLoadItem { LoadData = welder });
+            var drives = new ObservableCollection<MotorVFDTypeModel> { new MotorVFDTypeModel { ICHD = new[] { 0, 0.2, 0.14, 0, 0.09, 0.08, 0, 0.06, 0.05 } } };
+            var fan = new MotorLoad(null, project) { name = "Fan", VfdTypes = drives, starting_method = new MotorStartingMethodModel { name = "VFD" } };
+            root.children.Add(new FileLoadItem { LoadData = fan });
             return Serialize.Process(project, root);
         }
 
@@ -50,7 +54,7 @@ namespace Quicksize.Tests
             var read = Deserialize.Process(SavedProject());
 
             var readLoads = ProjectHelper.GetAllLoads(read.root);
-            Assert.Equal(new[] { "UPS", "Pump", "Lighting", "Welder" }, readLoads.Select(l => l.name).ToArray());
+            Assert.Equal(new[] { "UPS", "Pump", "Lighting", "Welder", "Fan" }, readLoads.Select(l => l.name).ToArray());
             Assert.Equal("277/480", read.project.profile_electrical.voltage.name);
             for (int i = 0; i < loads.Length; i++)
             {
@@ -61,6 +65,8 @@ namespace Quicksize.Tests
             // a saved LoadFactor of 0 is read as 1, no input filtering as false
             Assert.Equal(1, readLoads[3].LoadFactor);
             Assert.False(((WelderLoad)readLoads[3]).input_filtering);
+            // a motor on a VFD with no VFD type gets the first one, and its harmonics
+            Assert.Equal(0.2, readLoads[4].CurrentHarmonics[1].value);
         }
 
         [Fact]
@@ -70,7 +76,7 @@ namespace Quicksize.Tests
                 .Replace("\"QuicksizeBO.Serialization.SerialisationObject, QuickSizeBO\"", "\"QuickSize.serialisationObject, PowerSolutionsCenter\"")
                 .Replace("\"QuicksizeBO.Serialization.FileLoadItem, QuickSizeBO\"", "\"QuickSize.FileLoadItem, PowerSolutionsCenter\"");
             Assert.Contains("PowerSolutionsCenter", json);
-            Assert.Equal(4, ProjectHelper.GetAllLoads(Deserialize.Process(json).root).Count);
+            Assert.Equal(5, ProjectHelper.GetAllLoads(Deserialize.Process(json).root).Count);
 
             string foreign = json.Replace("\"QuickSizeBO.MotorLoad, QuickSizeBO\"", "\"System.IO.FileInfo, System.IO.FileSystem\"");
             Assert.Throws<JsonSerializationException>(() => Deserialize.Process(foreign));
