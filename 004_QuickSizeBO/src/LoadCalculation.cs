@@ -262,7 +262,7 @@ namespace QuickSizeBO
         }
 
         /// <summary>
-        /// kVA drawn by a current on the project's voltage, following the load connection
+        /// kVA drawn by a current on the project's voltage, following the load connection (NaN with no voltage)
         /// </summary>
         private static double AmpsToKVA(ALoadInfos load, ProjectModel projectSettings, double amps)
         {
