@@ -6,7 +6,6 @@
 // requests printed to the console, not sent.
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -16,6 +15,7 @@ using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
+using QuicksizeDAL;
 
 namespace QuicksizeWebApi
 {
@@ -34,7 +34,7 @@ public static class Program
         int lastProjectId = 0, lastAccountId = 0;
 
         async Task<JsonObject> Body(HttpRequest r) => (JsonObject)await JsonNode.ParseAsync(r.Body) ?? new JsonObject();
-        string Str(JsonObject o, string key) => o.FirstOrDefault(p => string.Equals(p.Key, key, StringComparison.OrdinalIgnoreCase)).Value?.ToString();
+        string Str(JsonObject o, string key) => o[key]?.ToString();
         int? Int(JsonObject o, string key) => int.TryParse(Str(o, key), out int i) ? i : null;
         JsonObject Account(int? idWeb) => accounts.FirstOrDefault(a => Int(a, "id_web") == idWeb);
         JsonObject ByEmail(string email) => string.IsNullOrEmpty(email) ? null
@@ -58,21 +58,10 @@ public static class Program
         #endregion
 
         #region Db
-        int[] Revision()
-        {
-            using var cnx = new SQLiteConnection("Data Source=" + dbPath);
-            cnx.Open();
-            using var cmd = new SQLiteCommand("SELECT major, minor FROM revision", cnx);
-            using var reader = cmd.ExecuteReader();
-            int[] rev = { 0, 0 };
-            while (reader.Read()) rev = new[] { Convert.ToInt32(reader[0]), Convert.ToInt32(reader[1]) };
-            return rev;
-        }
-
         app.MapPost("/Db/CheckForDataUpdates", async (HttpRequest r) =>
         {
             var b = await Body(r);
-            int[] rev = Revision();
+            int[] rev = new RevisionDAO(dbPath).GetRevision();
             int major = Int(b, "majorVersion") ?? 0, minor = Int(b, "minorVersion") ?? 0;
             bool newer = rev[0] > major || (rev[0] == major && rev[1] > minor);
             // a new major revision needs a newer application: available, but this one cannot take it
@@ -117,11 +106,7 @@ public static class Program
         {
             byte[] file = await FormFile(r, "projectFile");
             if (file == null) return Ok(false);
-            lock (gate)
-            {
-                var a = Account(idWeb) ?? new JsonObject();
-                Store(idWeb, projectName, (Str(a, "first_name") + " " + Str(a, "last_name")).Trim(), file);
-            }
+            lock (gate) Store(idWeb, projectName, null, file);
             return Ok(true);
         });
 

@@ -4,10 +4,7 @@ using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Http;
-using System.Net.Sockets;
-using System.Threading;
+using System.Threading.Tasks;
 using QuickSizeBO;
 using QuickSizeBO.QuickspecData;
 using QuickSizeBO.Tools;
@@ -30,24 +27,21 @@ namespace Quicksize.Tests
                 cnx.Open();
                 new SQLiteCommand("CREATE TABLE REVISION (MAJOR INTEGER, MINOR INTEGER); INSERT INTO REVISION VALUES (2, 5);", cnx).ExecuteNonQuery();
             }
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            string url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/";
-            listener.Stop();
-            _server = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "QuicksizeWebApi.dll")}\" --urls {url} --db \"{DbPath}\"")
+            // on a port the system gives: the address is read from the server's own output
+            var listening = new TaskCompletionSource<string>();
+            _server = Process.Start(new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "QuicksizeWebApi.dll")}\" --urls http://127.0.0.1:0 --db \"{DbPath}\"")
             { RedirectStandardOutput = true, WorkingDirectory = Dir });
-            _server.OutputDataReceived += (s, e) => { };
+            _server.OutputDataReceived += (s, e) => { if (e.Data?.Contains("Now listening on: ") == true) listening.TrySetResult(e.Data.Substring(e.Data.IndexOf("http")) + "/"); };
             _server.BeginOutputReadLine();
+            if (!listening.Task.Wait(30000))
+                throw new Exception("stand-in server did not start");
+            string url = listening.Task.Result;
             // in the test host's config file: an in-memory setting can be lost when log4net reads the settings at the same time
             var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             config.AppSettings.Settings.Remove("UrlApi");
             config.AppSettings.Settings.Add("UrlApi", url);
             config.Save();
             ConfigurationManager.RefreshSection("appSettings");
-            using var client = new HttpClient();
-            for (int i = 0; i < 100; i++, Thread.Sleep(200))
-                try { if (client.GetAsync(url + "Utility/Ping").Result.IsSuccessStatusCode) return; } catch (AggregateException) { }
-            throw new Exception("stand-in server did not start");
         }
 
         public void Dispose()
