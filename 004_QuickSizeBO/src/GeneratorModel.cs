@@ -7,7 +7,6 @@ namespace QuickSizeBO
     public class GeneratorModel
     {
         #region public
-        public int id { get; set; }
         public String name { get; set; }
         public int phase { get; set; }
 

@@ -143,7 +143,6 @@ namespace QuicksizeDAL
                 Func<string, double?> rating = column => row[column] == DBNull.Value ? (double?)null : Convert.ToDouble(row[column]);
                 GeneratorModel generator = new GeneratorModel()
                 {
-                    id = Convert.ToInt32(row[ID]),
                     name = row["model_" + NAME].ToString(),
                     phase = Convert.ToInt32(row[PHASE]),
                     alt_temp_rise_80C = rating("alt_temp_rise_80C"),
