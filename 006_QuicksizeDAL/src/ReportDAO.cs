@@ -185,6 +185,7 @@ namespace QuicksizeDAL
             _queryBuilder.AppendFormat("LEFT JOIN {0} ON {0}.{1} = {2}.{3} ", GENERATOR_PROPERTY_VALUE_TABLE, ID_GENERATOR_PROPERTY, GENERATOR_PROPERTY_TABLE, ID);
             _queryBuilder.AppendFormat("AND {0}.{1} = {2} ", GENERATOR_PROPERTY_VALUE_TABLE, ID_GENERATOR, '?');
             _queryBuilder.AppendFormat("LEFT JOIN {0}{1} ON {0}{1}.{2} = {0}.{3} ", GENERATOR_PROPERTY_VALUE_TABLE, TRANSLATION_TABLE_SUFFIX,ID_GENERATOR_PROPERTY_VALUE, ID);
+            _queryBuilder.AppendFormat("AND {0}{1}.{2} = {3}.{4} ", GENERATOR_PROPERTY_VALUE_TABLE, TRANSLATION_TABLE_SUFFIX, ID_LANGUAGE, LANGUAGE_TABLE, ID);
             _queryBuilder.AppendFormat("WHERE {0}.{1} = {2}.{3} ",CALCULATOR_GENERATOR_PROPERTY_TABLE, ID_GENERATOR_PROPERTY, GENERATOR_PROPERTY_TABLE, ID);
             _queryBuilder.AppendFormat("AND {0}.{1} = {2} ",LANGUAGE_TABLE,IS0_2_LETTERS,'?');
             _queryBuilder.AppendFormat("AND {0}.{1} = {2} ", CALCULATOR_GENERATOR_PROPERTY_TABLE, ID_CALCULATOR, '?');
@@ -214,7 +215,9 @@ namespace QuicksizeDAL
             _queryBuilder.AppendFormat("{0}.{1} AS '{2}' ", UNIT_TRANSLATION_TABLE, "translation", "unit");
             _queryBuilder.AppendFormat("FROM {0}, {1} ", LANGUAGE_TABLE,CALCULATOR_USER_INPUT_TABLE);
             _queryBuilder.AppendFormat("LEFT JOIN {0}{1} ON {2}.{3} = {0}{1}.{3} ", "unit", TRANSLATION_TABLE_SUFFIX,CALCULATOR_USER_INPUT_TABLE,ID_UNIT);
+            _queryBuilder.AppendFormat("AND {0}{1}.{2} = {3}.{4} ", "unit", TRANSLATION_TABLE_SUFFIX, ID_LANGUAGE, LANGUAGE_TABLE, ID);
             _queryBuilder.AppendFormat("LEFT JOIN {0}{1} ON {0}.{2} = {0}{1}.{3} ", CALCULATOR_USER_INPUT_TABLE, TRANSLATION_TABLE_SUFFIX,ID,ID_USER_INPUT);
+            _queryBuilder.AppendFormat("AND {0}{1}.{2} = {3}.{4} ", CALCULATOR_USER_INPUT_TABLE, TRANSLATION_TABLE_SUFFIX, ID_LANGUAGE, LANGUAGE_TABLE, ID);
             _queryBuilder.AppendFormat("LEFT JOIN {0} ON {0}.{1} = {2}.{3} ", CALCULATOR_USER_INPUT_VALUE_TABLE,ID_CALCULATOR_USER_INPUT, CALCULATOR_USER_INPUT_TABLE, ID);
             _queryBuilder.AppendFormat("AND {0}.{1} = {2} ", CALCULATOR_USER_INPUT_VALUE_TABLE, ID_PROJECT,'?');
             _queryBuilder.AppendFormat("AND {0}.{1} = {2} ", CALCULATOR_USER_INPUT_VALUE_TABLE, ID_GENERATOR, '?');

@@ -153,8 +153,16 @@ namespace Quicksize.Tests
                 INSERT INTO report VALUES (1, 7); INSERT INTO report_translation VALUES (1, 1, 'Sizing'), (1, 2, 'Dimensionnement');
                 INSERT INTO report_field VALUES (1, 'PROJECT'); INSERT INTO report_fields VALUES (1, 1); INSERT INTO report_field_translation VALUES (1, 1, 'Project');
                 INSERT INTO report_project_parameter VALUES (1, 3, 2, 1); INSERT INTO project VALUES (4, 'Hospital', 'ACME', 'J. Doe');
-                INSERT INTO unit VALUES (1, 'KW'); INSERT INTO unit_translation VALUES (1, 1, 'kW');
-                INSERT INTO calculator_translation VALUES (7, 1, 'Total'); INSERT INTO calculator_result VALUES (4, 7, 1, '250');"));
+                INSERT INTO unit VALUES (1, 'KW'); INSERT INTO unit_translation VALUES (1, 1, 'kW'), (1, 2, 'kW FR');
+                INSERT INTO calculator_translation VALUES (7, 1, 'Total'); INSERT INTO calculator_result VALUES (4, 7, 1, '250');
+                INSERT INTO generator_property VALUES (1, 1), (2, 1); INSERT INTO calculator_generator_property VALUES (7, 1), (7, 2);
+                INSERT INTO generator_property_translation VALUES (1, 1, 'Power'), (1, 2, 'Puissance'), (2, 1, 'Rating'), (2, 2, 'Calibre');
+                INSERT INTO generator_property_value VALUES (10, 1, 5, '100'), (11, 2, 5, '80');
+                INSERT INTO generator_property_value_translation VALUES (10, 1, '100 en'), (10, 2, '100 fr'), (11, 1, '80 en'), (11, 2, '80 fr');
+                INSERT INTO calculator_user_input VALUES (1, 7, 1), (2, 7, 1);
+                INSERT INTO calculator_user_input_translation VALUES (1, 1, 'Load'), (1, 2, 'Charge'), (2, 1, 'Margin'), (2, 2, 'Marge');
+                INSERT INTO calculator_user_input_value VALUES (20, 1, 4, 5, '3'), (21, 2, 4, 5, '4');
+                INSERT INTO calculator_user_input_value_translation VALUES (20, 1, '3 en'), (20, 2, '3 fr'), (21, 1, '4 en'), (21, 2, '4 fr');"));
             var report = dao.GetReports("fr").Single();
             Assert.Equal((1, "Dimensionnement", (int?)7), (report.id, report.name, report.id_calculator));
             Assert.Equal("Sizing", dao.GetReports("en").Single().name);
@@ -163,6 +171,8 @@ namespace Quicksize.Tests
             Assert.Equal("ACME", dao.GetProjectInfo(4).Rows[0]["customer_name"]);
             var result = dao.GetCalculatorResult(4, 7, "en").Rows[0];
             Assert.Equal(("250", "kW", "Total"), (result["value"], result["unit"], result["calculator_result_title"]));
+            Assert.Equal(new[] { "Power|100 en|kW", "Rating|80 en|kW" }, dao.GetCalculatorGeneratorProperties(7, 5, "en").Rows.Cast<System.Data.DataRow>().Select(r => r["name"] + "|" + r["value"] + "|" + r["unit"]));
+            Assert.Equal(new[] { "Charge|3 fr|kW FR", "Marge|4 fr|kW FR" }, dao.GetUserInputs(4, 5, 7, "fr").Rows.Cast<System.Data.DataRow>().Select(r => r["name"] + "|" + r["value"] + "|" + r["unit"]));
         }
 
         [Fact]
