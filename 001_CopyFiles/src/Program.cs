@@ -80,7 +80,11 @@ namespace CopyFiles
         {
             if (!OperatingSystem.IsWindows()) // no ACLs: read and write for everyone through the file's mode
             {
-                File.SetUnixFileMode(fullPath, File.GetUnixFileMode(fullPath) | UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.GroupRead | UnixFileMode.GroupWrite | UnixFileMode.OtherRead | UnixFileMode.OtherWrite);
+                UnixFileMode readWrite = UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.GroupRead | UnixFileMode.GroupWrite | UnixFileMode.OtherRead | UnixFileMode.OtherWrite;
+                File.SetUnixFileMode(fullPath, File.GetUnixFileMode(fullPath) | readWrite);
+                // its folder too, with search: SQLite creates its journal beside the database
+                string folder = Path.GetDirectoryName(fullPath);
+                File.SetUnixFileMode(folder, File.GetUnixFileMode(folder) | readWrite | UnixFileMode.UserExecute | UnixFileMode.GroupExecute | UnixFileMode.OtherExecute);
                 return true;
             }
             DirectoryInfo dInfo = new DirectoryInfo(fullPath);

@@ -202,7 +202,7 @@ namespace QuickSizeBO
         }
 
         /// <summary>
-        /// Give the clone its own copy of the harmonics
+        /// Give the clone its own copy of the harmonics, and its own calculation_result calculated for itself
         /// </summary>
         public void CloneHarmonics(ALoadInfos clone)
         {
@@ -221,6 +221,8 @@ namespace QuickSizeBO
                     if (h != null) clone.individual_current_harmonics[i] = new IndividualCurrentHarmonic(clone) { index = h.index, value = h.value };
                 }
             }
+            clone.calculation_result = new CalculationResult(clone, _projectSettings);
+            LoadCalculation.Calculate(clone, _projectSettings);
         }
         #endregion
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace QuickSizeBO
 {
@@ -85,14 +84,11 @@ namespace QuickSizeBO
 
         /// <summary>
         /// Rated kW for the duty: the rating at the duty's alternator temperature rise (0 when the generator has none).
-        /// The temperature is the duty's temp, else the one its name starts with ("150C_STANDBY").
         /// </summary>
         public void SetRatedkW(AltTempRiseDutyModel duty)
         {
             if (duty == null) return;
             int temp = (int)duty.temp;
-            if (temp == 0 && duty.name != null)
-                int.TryParse(new String(duty.name.TakeWhile(char.IsDigit).ToArray()), out temp);
             double? rating = null;
             switch (temp)
             {

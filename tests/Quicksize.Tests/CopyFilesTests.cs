@@ -41,6 +41,8 @@ namespace Quicksize.Tests
                     if (!OperatingSystem.IsWindows())
                         Assert.True(File.GetUnixFileMode(copy).HasFlag(UnixFileMode.OtherRead | UnixFileMode.OtherWrite | UnixFileMode.GroupWrite));
                 }
+                if (!OperatingSystem.IsWindows())
+                    Assert.True(File.GetUnixFileMode(dest).HasFlag(UnixFileMode.OtherRead | UnixFileMode.OtherWrite | UnixFileMode.OtherExecute | UnixFileMode.GroupWrite));
             }
             finally
             {

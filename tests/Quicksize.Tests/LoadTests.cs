@@ -103,7 +103,7 @@ namespace Quicksize.Tests
         }
 
         [Fact]
-        public void InputFilteringScalesHarmonicsAndCloneCopiesThem()
+        public void InputFilteringScalesHarmonicsAndACloneHasItsOwnHarmonicsAndFigures()
         {
             var ups = Ups(Project());
             Assert.Equal(0.3, ups.CurrentHarmonics[1].value.Value, 6);
@@ -114,6 +114,11 @@ namespace Quicksize.Tests
             var clone = (UPSLoad)ups.Clone();
             clone.CurrentHarmonics[1].value = 1;
             Assert.Equal(0.3 * 0.6, ups.CurrentHarmonics[1].value.Value, 6);
+
+            // the clone's own figures: a clone changed leaves the original's as they were
+            clone.rating = 200;
+            Assert.Equal(250 / 0.9, clone.calculation_result.RunningLoadCalculation.kW.Value, 3);
+            Assert.Equal(125 / 0.9, ups.calculation_result.RunningLoadCalculation.kW.Value, 3);
         }
     }
 }

@@ -79,7 +79,7 @@ namespace Quicksize.Tests
             Assert.Equal(5, ProjectHelper.GetAllLoads(Deserialize.Process(json).root).Count);
 
             string foreign = json.Replace("\"QuickSizeBO.MotorLoad, QuickSizeBO\"", "\"System.IO.FileInfo, System.IO.FileSystem\"");
-            Assert.Throws<JsonSerializationException>(() => Deserialize.Process(foreign));
+            Assert.Contains("is not allowed in a project file", Assert.Throws<JsonSerializationException>(() => Deserialize.Process(foreign)).Message);
         }
     }
 }

@@ -21,13 +21,17 @@ namespace Quicksize.Tests
         }
 
         [Fact]
-        public void UnitConverterRoundTrips()
+        public void UnitConverterGivesTheFiguresComputedByHand()
         {
             var c = new UnitConverter();
-            Assert.Equal(100.0, c.GetTempCelcius(c.GetTempFahrenheit(100.0)), 9);
-            Assert.Equal(3.0, c.GetLenghtFeet(c.GetLenghtMeter(3.0)), 9);
-            Assert.Equal(12.0, c.GetKpa(c.GetInchesOfHg(12.0)), 9);
-            Assert.Equal(5.0, c.GetM3HrValue(c.GetCFHValue(5.0)), 9);
+            Assert.Equal(100.0, c.GetTempCelcius(212.0), 9);
+            Assert.Equal(212.0, c.GetTempFahrenheit(100.0), 9);
+            Assert.Equal(3.048, c.GetLenghtMeter(10.0), 9);
+            Assert.Equal(10.0, c.GetLenghtFeet(3.048), 9);
+            Assert.Equal(2.95, c.GetInchesOfHg(10.0), 9);
+            Assert.Equal(10.0, c.GetKpa(2.95), 9);
+            Assert.Equal(35.315, c.GetCFHValue(1.0), 9);
+            Assert.Equal(1.0, c.GetM3HrValue(35.315), 9);
         }
     }
 }
