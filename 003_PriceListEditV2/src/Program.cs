@@ -44,6 +44,7 @@ namespace PriceListEditV2
             foreach (Bookmark signet in doc.Range.Bookmarks)
             {
                 string nom = signet.Name;
+                string fichierUtilisateur = donnees.getFFFFile(Outils.RemoveEndDigit(nom));
                 if (nom.ToUpper().StartsWith("IMG_GE"))
                     Outils.insertSignetImage(signet, donnees, doc, modeles);
                 else if (nom.StartsWith("TAB_PLUSVALUE_") || nom.StartsWith("TAB_MOINSVALUE_"))
@@ -52,6 +53,12 @@ namespace PriceListEditV2
                     Outils.insertSignetMultiple(modeles, donnees, doc, signet);
                 else if (donnees.optionsManuelles.ContainsKey(nom))
                     Outils.insertSignetManuel(signet, donnees, doc);
+                else if (fichierUtilisateur != "") // le fichier choisi par l'utilisateur (<selectedfff>)
+                {
+                    Outils.InsertDocument(signet.BookmarkStart.ParentNode, new Document(Path.Combine(modeles, fichierUtilisateur)));
+                    signet.Text = "";
+                    signet.Remove();
+                }
             }
             // les variables en dernier : aussi celles des documents insérés
             foreach (Bookmark signet in doc.Range.Bookmarks.Where(b => b.Name.StartsWith("DDD_")))

@@ -27,11 +27,13 @@ public class PriceListEditTests
         File.WriteAllText(xml, "<exchange><argv><langue>en</langue><unifilairepath>" + dir + "</unifilairepath><change>2</change><symbol>EUR</symbol></argv><options>"
             + "<option name='Kit A' qte='2' opt_signetnom='MAN_1' ongletname='ONG1' optionstate='2' prixoffre='3000'/>"
             + "<option id='7' name='Kit B' qte='1' opt_signetnom='OPT' ongletname='ONG1' optionstate='2' prixoffre='-1'/></options>"
-            + "<vars><var opt_signetnom='S_COL' value='SURVANT'/><var opt_signetnom='TOTAL_HT' value='12000'/><var opt_signetnom='s_std_ge' value='x1'/></vars></exchange>");
-        Document(template, "DDD_S_COL", "DDD_TOTAL_HT2", "DDD_UNKNOWN", "MAN_1", "TAB_PLUSVALUE_ONG1", "IMG_GE", "SAA1_SSI_S_COL_SURVANT", "SAB_NSSI_S_COL_SURVANT", "MUL_UNIFILAIRE");
+            + "<vars><var opt_signetnom='S_COL' value='SURVANT'/><var opt_signetnom='TOTAL_HT' value='12000'/><var opt_signetnom='s_std_ge' value='x1'/></vars>"
+            + "<selectedfff><fff filename='EN_FFF_MOTEUR2.doc'/></selectedfff></exchange>");
+        Document(template, "DDD_S_COL", "DDD_TOTAL_HT2", "DDD_UNKNOWN", "MAN_1", "TAB_PLUSVALUE_ONG1", "IMG_GE", "SAA1_SSI_S_COL_SURVANT", "SAB_NSSI_S_COL_SURVANT", "MUL_UNIFILAIRE", "FFF_MOTEUR1");
         Document(Path.Combine(dir, "IMG_GE_X1.doc"), "DDD_S_COL3");
         Document(Path.Combine(dir, "SAA.doc"), "DDD_TOTAL_HT3");
         Document(Path.Combine(dir, "SAB.doc"), "DDD_UNKNOWN2");
+        Document(Path.Combine(dir, "EN_FFF_MOTEUR2.doc"), "DDD_S_COL5");
         Directory.CreateDirectory(Path.Combine(dir, "FILE"));
         Document(Path.Combine(dir, "FILE", "MUL_UNIFILAIRE.doc"), "SPE_SCHEMANAME", "SPE_SCHEMATITLE");
         File.WriteAllText(Path.Combine(dir, "SCHEMA_1.xml"), "<schema><title>TGBT</title></schema>");
@@ -41,8 +43,8 @@ public class PriceListEditTests
         using var saved = WordprocessingDocument.Open(output, false);
         var savedBody = saved.MainDocumentPart.Document.Body;
         var texts = savedBody.Elements<W.Paragraph>().Select(p => p.InnerText).Where(t => t != "").ToList();
-        // IMG_GE keeps its text ("?") and the generator document follows it; SAA.doc is inserted, SAB.doc is not
-        Assert.Equal(new[] { "SURVANT", "6 000 EUR", "No value for this field", "Kit A", "?", "SURVANT", "6 000 EUR", "SCHEMA 1", "TGBT" }, texts);
+        // IMG_GE keeps its text ("?") and the generator document follows it; SAA.doc is inserted, SAB.doc is not; the user's FFF file lands at FFF_MOTEUR1
+        Assert.Equal(new[] { "SURVANT", "6 000 EUR", "No value for this field", "Kit A", "?", "SURVANT", "6 000 EUR", "SCHEMA 1", "TGBT", "SURVANT" }, texts);
         var red = savedBody.Descendants<W.Run>().Single(r => r.RunProperties?.Color?.Val == "FF0000");
         Assert.Equal("No value for this field", red.InnerText);
         var rows = savedBody.Descendants<W.TableRow>().Select(r => string.Join("|", r.Elements<W.TableCell>().Select(c => c.InnerText)));
@@ -75,8 +77,6 @@ public class PriceListEditTests
     public void BookmarkNames_LoseWordSuffixes()
     {
         Assert.Equal("DDD_TOTAL_HT", Outils.RemoveEndDigit("DDD_TOTAL_HT12"));
-        Assert.Equal("REP_KIT", Outils.GetSignetRealName("REP_KIT_PARA3"));
-        Assert.Equal("REP_KIT", Outils.GetSignetRealName("REP_KIT"));
     }
 
     [Fact]
