@@ -26,7 +26,7 @@ CREATE TABLE warranty(id INTEGER PRIMARY KEY AUTOINCREMENT, name TEXT);
 CREATE TABLE model_warranty(id_model INTEGER, id_alt_temp_rise_duty INTEGER, id_warranty INTEGER);
 CREATE TABLE subbase_fuel_tank(id_model INTEGER, id_alt_temp_rise_duty INTEGER, id_warranty INTEGER);
 CREATE TABLE silencer(id INTEGER PRIMARY KEY AUTOINCREMENT, name TEXT);
-CREATE TABLE model_silencer(id_model INTEGER, id_silencer INTEGER);
+CREATE TABLE model_silencer(id_model INTEGER, id_silencer INTEGER, ul2200 INTEGER);
 CREATE TABLE model_subbase_fuel_tank(id INTEGER PRIMARY KEY AUTOINCREMENT, id_model INTEGER, number_of_gallons INTEGER, csa_certified_engine INTEGER,
   state_tank INTEGER, engineering_special_only INTEGER);
 CREATE TABLE fuel_tank_option(id INTEGER PRIMARY KEY AUTOINCREMENT, name TEXT);

@@ -184,7 +184,7 @@ namespace QuicksizeDAL
                 result = "after " + (hour==12?12:(hour - 12)) + " PM";
             }
             else {
-                result = "around " + hour + " " +(hour==0?"AM":"PM");
+                result = "around " + hour + " AM";
             }
             result = DateTimeMonthToText(dataTime) + " " + result;
             return result;

@@ -27,8 +27,8 @@ namespace QuicksizeDAL
                     sbQuery.AppendFormat("SELECT * FROM {0}", tab_CONTROL);
 
 
-                    SQLiteCommand command = new SQLiteCommand(sbQuery.ToString(), GensetDataConnexion);
-                    SQLiteDataReader dataReader = command.ExecuteReader();
+                    using (SQLiteCommand command = new SQLiteCommand(sbQuery.ToString(), GensetDataConnexion))
+                    using (SQLiteDataReader dataReader = command.ExecuteReader())
                     if (dataReader.HasRows)
                     {
                         while (dataReader.Read())
@@ -70,9 +70,9 @@ namespace QuicksizeDAL
                     object[] paramArray = { col_ID_OPTION, col_ID_CONTROL, col_ID_TEMPLATE_DOC, col_VALUE_CODE, col_BOOKMARK, tab_OPTION, col_ID_CONTROL, ID_CONTROL, col_BRIVETIA_CODE };
                     _queryBuilder.AppendFormat("SELECT {0},{1},{2},{3},{4},{8} FROM {5} WHERE {6} = '{7}' ", paramArray);
 
-                    _command = new SQLiteCommand(_queryBuilder.ToString(), GensetDataConnexion);
+                    using (_command = new SQLiteCommand(_queryBuilder.ToString(), GensetDataConnexion))
 
-                    _dataReader = _command.ExecuteReader();
+                    using (_dataReader = _command.ExecuteReader())
                     if (_dataReader.HasRows)
                     {
                         while (_dataReader.Read())

@@ -65,8 +65,8 @@ from
 
 
 
-            SQLiteCommand sQLiteCommand = new SQLiteCommand(sql.ToString(), GensetDataConnexion);
-            SQLiteDataReader dataReader = sQLiteCommand.ExecuteReader();
+            using (SQLiteCommand sQLiteCommand = new SQLiteCommand(sql.ToString(), GensetDataConnexion))
+            using (SQLiteDataReader dataReader = sQLiteCommand.ExecuteReader())
             if (dataReader.HasRows)
             {
                 while (dataReader.Read())
@@ -91,8 +91,8 @@ from
                     _queryBuilder = new StringBuilder();
                     object[] arg = { col_TEMPLATE_NAME, tab_TEMPLATE_DOC, col_ID_TEMPLATE_DOC, ID_TEMPLATE_DOC };
                     _queryBuilder.AppendFormat("SELECT {0} FROM {1} where {2} = '{3}' ", arg);
-                    _command = new SQLiteCommand(_queryBuilder.ToString(), GensetDataConnexion);
-                    _dataReader = _command.ExecuteReader();
+                    using (_command = new SQLiteCommand(_queryBuilder.ToString(), GensetDataConnexion))
+                    using (_dataReader = _command.ExecuteReader())
                     if (_dataReader.HasRows)
                     {
                         _dataReader.Read();

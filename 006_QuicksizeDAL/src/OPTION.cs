@@ -45,8 +45,8 @@ namespace QuicksizeDAL
                     _queryBuilder.AppendFormat("SELECT {0}.{1},{0}.{2},{0}.{3},{0}.{4},{0}.{5},{0}.{9},{6}.{10} FROM {0} inner join {6} on {0}.{1} = {6}.{7} WHERE {6}.{1} = '{8}' order by {6}.{10}", arg);
 
                     int possibility = -1;
-                    _command = new SQLiteCommand(_queryBuilder.ToString(), GensetDataConnexion);
-                    _dataReader = _command.ExecuteReader();
+                    using (_command = new SQLiteCommand(_queryBuilder.ToString(), GensetDataConnexion))
+                    using (_dataReader = _command.ExecuteReader())
                     if (_dataReader.HasRows)
                     {
 
@@ -90,8 +90,8 @@ namespace QuicksizeDAL
                     _queryBuilder = new StringBuilder();
                     object[] arg = { tab_VARIABLE, col_VAR_NAME, col_VAR_VALUE, col_ID_OPTION, ID_OPTION };
                     _queryBuilder.AppendFormat("SELECT {0}.{1},{0}.{2} FROM {0} where {3} = '{4}' ", arg);
-                    _command = new SQLiteCommand(_queryBuilder.ToString(), GensetDataConnexion);
-                    _dataReader = _command.ExecuteReader();
+                    using (_command = new SQLiteCommand(_queryBuilder.ToString(), GensetDataConnexion))
+                    using (_dataReader = _command.ExecuteReader())
                     if (_dataReader.HasRows)
                     {
                         while (_dataReader.Read())
@@ -119,8 +119,8 @@ namespace QuicksizeDAL
                     _queryBuilder = new StringBuilder();
                     object[] arg = { col_TEMPLATE_NAME, tab_TEMPLATE_DOC, col_ID_TEMPLATE_DOC, ID_TEMPLATE_DOC };
                     _queryBuilder.AppendFormat("SELECT {0} FROM {1} where {2} = '{3}' ", arg);
-                    _command = new SQLiteCommand(_queryBuilder.ToString(), GensetDataConnexion);
-                    _dataReader = _command.ExecuteReader();
+                    using (_command = new SQLiteCommand(_queryBuilder.ToString(), GensetDataConnexion))
+                    using (_dataReader = _command.ExecuteReader())
                     if (_dataReader.HasRows)
                     {
                         _dataReader.Read();

@@ -267,10 +267,10 @@ namespace QuicksizeDAL {
         public void AjouterRequirementsAvril2021() {
             using (_connexion = new SQLiteConnection(_user_connectionString)) {
                 _connexion.Open();
-                new SQLiteCommand("ALTER TABLE profile_requirements ADD ce TINYINT(1) NOT NULL DEFAULT 0", _connexion).ExecuteNonQuery();
-                new SQLiteCommand("ALTER TABLE profile_requirements ADD cm TINYINT(1) NOT NULL DEFAULT 0", _connexion).ExecuteNonQuery();
-                new SQLiteCommand("ALTER TABLE profile_requirements ADD eac TINYINT(1) NOT NULL DEFAULT 0", _connexion).ExecuteNonQuery();
-                new SQLiteCommand("ALTER TABLE profile_requirements ADD rohs TINYINT(1) NOT NULL DEFAULT 0", _connexion).ExecuteNonQuery();
+                using (SQLiteCommand command = new SQLiteCommand("ALTER TABLE profile_requirements ADD ce TINYINT(1) NOT NULL DEFAULT 0", _connexion)) command.ExecuteNonQuery();
+                using (SQLiteCommand command = new SQLiteCommand("ALTER TABLE profile_requirements ADD cm TINYINT(1) NOT NULL DEFAULT 0", _connexion)) command.ExecuteNonQuery();
+                using (SQLiteCommand command = new SQLiteCommand("ALTER TABLE profile_requirements ADD eac TINYINT(1) NOT NULL DEFAULT 0", _connexion)) command.ExecuteNonQuery();
+                using (SQLiteCommand command = new SQLiteCommand("ALTER TABLE profile_requirements ADD rohs TINYINT(1) NOT NULL DEFAULT 0", _connexion)) command.ExecuteNonQuery();
             }
         }
         public ProfileRequirementsModel GetProfileRequirements(int _id) {

@@ -337,6 +337,7 @@ namespace QuicksizeDAL
             this._queryBuilder.AppendFormat("WHERE {0} = {1}.{2} ", "id_model", "model", ID);
             this._queryBuilder.AppendFormat("AND {0}.{1} = @model ", "model", NAME);
             this._queryBuilder.AppendFormat("AND {0}.{1} = {2}.{3} ", MODEL_SILENCER_TABLE, ID_SILENCER, SILENCER_TABLE, ID);
+            this._queryBuilder.AppendFormat("AND {0} = {1} ", UL2200, Convert.ToInt32(ul2200));
 
             try
             {

@@ -63,6 +63,7 @@ public class RevisionDAO : BaseDAO
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                throw;
             }
         }
     }
@@ -86,6 +87,7 @@ public class RevisionDAO : BaseDAO
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                throw;
             }
         }
     }

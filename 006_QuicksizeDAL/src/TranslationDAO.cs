@@ -41,7 +41,8 @@ namespace QuicksizeDAL
             _command = new SQLiteCommand(_queryBuilder.ToString(), GensetDataConnexion);
             _command.Parameters.AddWithValue("@langue_Code", langue_Code);
             _command.Parameters.AddWithValue("@GroupName", GroupName);
-            _dataReader = _command.ExecuteReader();
+            using (_command)
+            using (_dataReader = _command.ExecuteReader())
             if (_dataReader.HasRows)
             {
                 while (_dataReader.Read())

@@ -425,6 +425,7 @@ namespace QuicksizeDAL
         }
 
         private DistributorModel FeedDistributorFromQuery() {
+            if (_dataTable.Rows.Count <= 0) return null;
             DistributorModel distrib = new DistributorModel();
             distrib.id = Convert.ToInt32(_dataTable.Rows[0]["distributor_id"]);
             distrib.zipcode = _dataTable.Rows[0]["distributor_zipcode"].ToString();
@@ -453,6 +454,7 @@ namespace QuicksizeDAL
             distrib.dist_2_website = _dataTable.Rows[0]["distributor_Dist_2_Website"].ToString();
             distrib.dist_2_mail = _dataTable.Rows[0]["distributor_Dist_2_Mail"].ToString();
             distrib.dist_2_am_email = _dataTable.Rows[0]["distributor_Dist_2_AM_Email"].ToString();
+            distrib.country = _dataTable.Rows[0]["distributor_Country"].ToString();
 
             return distrib;
         }

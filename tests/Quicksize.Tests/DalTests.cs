@@ -102,7 +102,7 @@ namespace Quicksize.Tests
         [Fact]
         public void QuickspecOptionsImportedAndReadForAModel()
         {
-            string db = Db("GensetData", "INSERT INTO bookmark_document(bookmark, id_accessory) VALUES ('BK_SPEC', NULL), ('BK_ACC', 3);");
+            string db = Db("GensetData", "INSERT INTO bookmark_document(bookmark, id_accessory) VALUES ('BK_SPEC', NULL), ('BK_ACC', 3); INSERT INTO silencer(name) VALUES ('UL_SILENCER');");
             Assert.True(new GeneratorModelDAO(db).InsertGeneratorModel("QS45"));
             int model = new GeneratorModelDAO(db).GetGeneratorModelId("QS45").Value;
             var import = new QuickspecImportDAO(db);
@@ -111,11 +111,13 @@ namespace Quicksize.Tests
             Assert.Equal(1, import.GetOrInsertValue(GeneratorDAO.WARRANTY_TABLE, WarrantyModel.STANDARD_ONE_YEAR, BaseDAO.NAME));
             Assert.True(import.InsertModelSubbaseFuelTank(model, 200, false, true, false));
             Assert.True(import.Insert(model, 1, 1));
+            Assert.True(import.InsertGeneratorModelAccessory(model, 1, true, GeneratorDAO.MODEL_SILENCER_TABLE));
 
             var quickspec = new QuickspecDAO(db);
             Assert.Equal(WarrantyModel.STANDARD_ONE_YEAR, quickspec.GetModelWarranties("QS45").Single().name);
             Assert.Equal(200, quickspec.GetModelFuelTanks("QS45", false).Single().numberOfGallons);
             Assert.Empty(quickspec.GetModelWarranties("OTHER"));
+            Assert.Equal(("UL_SILENCER", 0), (quickspec.GetModelSilencers("QS45", true).Single().name, quickspec.GetModelSilencers("QS45", false).Count));
             Assert.Equal("BK_ACC", quickspec.GetAccessoriesBookmarkAndDocument("QS45").Single().Value.bookmark);
         }
 
@@ -123,6 +125,8 @@ namespace Quicksize.Tests
         public void DistributorFoundByZipThenByCountry()
         {
             var dao = new distributorDAO(Db("GensetData"));
+            Assert.Null(dao.GetNearestDistributor(new UserModel { country = new CountryModel { name = "Canada" }, state = "QC" }));
+            Assert.Null(dao.GetNearestDistributor(new UserModel { country = new CountryModel { name = "Sri Lanka" } }));
             dao.InsertDistributor(new DistributorModel { zipcode = "10001", country = "USA", dist_1_name = "New York" });
             dao.InsertDistributor(new DistributorModel { zipcode = "90001", country = "USA", dist_1_name = "Los Angeles" });
             dao.InsertDistributor(new DistributorModel { state = "QC", country = "Canada", dist_1_name = "Montreal" });
@@ -192,6 +196,11 @@ namespace Quicksize.Tests
             Assert.Equal(("spec.docx", "", "B11"), (options[0].templateName, options[1].templateName, options[1].BRIVETIA_CODE));
             Assert.Empty(GROUPED_BOOKMARK.getGroupedBookmarks(options.Take(1).ToList()));
             Assert.Equal("BK_GROUP", GROUPED_BOOKMARK.getGroupedBookmarks(options).Single().BOOKMARK_NAME);
+            using (var writer = new SQLiteConnection("Data Source=" + Path.Combine(GensetDataDAO.staticdbPath, GensetDataDAO.GENSET_DATABASE_NAME)))
+            {
+                writer.Open();
+                Assert.Equal(1, new SQLiteCommand("INSERT INTO TEMPLATE_DOC VALUES (2, 'other.docx')", writer) { CommandTimeout = 1 }.ExecuteNonQuery());
+            }
         }
     }
 }
