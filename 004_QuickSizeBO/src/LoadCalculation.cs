@@ -144,7 +144,7 @@ namespace QuickSizeBO
             }
 
             // amps with no project voltage (a load read from a file): its figures stay as they are
-            if (double.IsNaN(rkW)) return;
+            if (double.IsNaN(rkW) || double.IsNaN(skW)) return;
 
             SetResult(running, rkW * load.LoadFactor, rkVAR * load.LoadFactor, rpf);
             SetResult(starting, skW, skVAR, spf);

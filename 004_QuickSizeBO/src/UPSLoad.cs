@@ -113,10 +113,10 @@ namespace QuickSizeBO
                 {
                     if (isInitialized)
                     {
-                        rpf = null;
-                        spf = null;
+                        RPF = null;
+                        SPF = null;
                         ithd = null;
-                        _efficiency = null;
+                        efficiency = null;
 
                         if (value != null)
                             SetCurrentHarmonics(value.ICHD);
@@ -144,6 +144,7 @@ namespace QuickSizeBO
                     if (isInitialized)
                     {
                         if (ups_type != null) SetCurrentHarmonics(ups_type.ICHD);
+                        LoadCalculation.Calculate(this, _projectSettings);
                     }
 
                     OnPropertyChanged("input_filtering");

@@ -88,7 +88,7 @@ namespace QuickSizeBO
             get { return _welder_specs; }
             set
             {
-                if (_welder_specs != null && (_welder_specs.ACDC != value.ACDC || _welder_specs.phase != value.phase))
+                if (_welder_specs != null && value != null && (_welder_specs.ACDC != value.ACDC || _welder_specs.phase != value.phase))
                 {
                     RPF = value.RPF;
                     SPF = value.SPF;
@@ -100,7 +100,7 @@ namespace QuickSizeBO
                     OnPropertyChanged("welder_specs");
                     LoadCalculation.Calculate(this, _projectSettings);
                 }
-                else if (_welder_specs == null)
+                else if (_welder_specs == null || value == null)
                 {
                     _welder_specs = value;
                     OnPropertyChanged("welder_specs");

@@ -87,6 +87,13 @@ namespace Quicksize.Tests
             motor.power = 10;
             motor.load_unit = new LoadUnitModel { name = "KWE" };
             Assert.Equal(10, motor.calculation_result.RunningLoadCalculation.kW.Value, 6);
+
+            // amps at brake HP with no project voltage: the starting figures stay as they are
+            var loaded = Motor(new ProjectModel());
+            loaded.loaded = true;
+            loaded.bhp = 40;
+            loaded.load_unit = new LoadUnitModel { name = "AMPS" };
+            Assert.Equal(297.5, loaded.calculation_result.StartingLoadCalculation.kVA.Value, 3);
         }
 
         [Fact]
@@ -100,6 +107,9 @@ namespace Quicksize.Tests
             welder.welder_specs = new WelderSpecs { ACDC = WelderSpecs.DC, phase = 3, RPF = 0.8, SPF = 0.7, ITHD = 0.3 };
             Assert.Equal(0.8, welder.RPF);
             Assert.Equal(16, welder.calculation_result.RunningLoadCalculation.kW.Value, 3);
+
+            welder.welder_specs = null;
+            Assert.Null(welder.welder_specs);
         }
 
         [Fact]

@@ -41,8 +41,14 @@ namespace Quicksize.Tests
             Assert.False(File.Exists(path));
             Assert.True(GZipHelper.Decompress(path + ".gz"));
             Assert.Equal("project content", File.ReadAllText(path));
-            File.Delete(path);
             File.Delete(path + ".gz");
+
+            // the compressed file can't be written: the original stays
+            Directory.CreateDirectory(path + ".gz");
+            Assert.False(GZipHelper.Compress(path));
+            Assert.Equal("project content", File.ReadAllText(path));
+            File.Delete(path);
+            Directory.Delete(path + ".gz");
         }
 
         [Fact]

@@ -13,15 +13,15 @@ namespace QuickSizeBO.Tools
             if (!File.Exists(filePath)) return resultat;
 
             FileStream sourceFile = File.OpenRead(filePath);
-            FileStream destinationFile = File.Create(filePath + ".gz");
+            FileStream destinationFile = null;
 
 
             Byte[] intBuffer = new Byte[sourceFile.Length];
 
-            sourceFile.Read(intBuffer, 0, intBuffer.Length);
-
             try
             {
+                destinationFile = File.Create(filePath + ".gz");
+                sourceFile.Read(intBuffer, 0, intBuffer.Length);
                 using (GZipStream zipStream = new GZipStream(destinationFile, CompressionMode.Compress))
                 {
                     zipStream.Write(intBuffer, 0, intBuffer.Length);
@@ -37,7 +37,7 @@ namespace QuickSizeBO.Tools
                 if (sourceFile != null)
                 {
                     sourceFile.Close();
-                    File.Delete(filePath);
+                    if (resultat) File.Delete(filePath);
                 }
                 if (destinationFile != null) destinationFile.Close();
             }
