@@ -59,7 +59,7 @@ namespace QuickSizeCalculation
                     if (i == 0)
                         ihc[i] = ifund;
                     else
-                        ihc[i] = ifund * (double)load.individual_current_harmonics[i - 1].value;
+                        ihc[i] = ifund * (load.individual_current_harmonics[i - 1]?.value ?? 0);
                     icorr[i] += ihc[i];
                 }
             }

@@ -62,6 +62,11 @@ namespace Quicksize.Tests
             var genset = new GeneratorModel { base_kva = 200, sub_trans_react = 0.12 };
             // current per unit 100 kVA / 2 gensets / 200 kVA = 0.25; VTHD = 0.12 * 5 * 0.2 * 0.25
             Assert.Equal(0.03, HarmonicCalculation.Calculate(null, genset, new List<ALoadInfos> { load }, 2), 10);
+
+            // a load given no harmonics draws none
+            var linear = new MiscLinearLoad(null, new ProjectModel()) { RPF = 1, power = 50 };
+            linear.SetCurrentHarmonics(null);
+            Assert.Equal(0.03, HarmonicCalculation.Calculate(null, genset, new List<ALoadInfos> { load, linear }, 2), 10);
         }
 
         [Fact]
