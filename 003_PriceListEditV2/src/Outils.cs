@@ -91,7 +91,7 @@ namespace PriceListEditV2
             strDec = "";
 
             //Nettoie les données passeées
-            str = str.Replace(symbole, "").Replace(" ", "").Replace("=", "");
+            str = (string.IsNullOrEmpty(symbole) ? str : str.Replace(symbole, "")).Replace(" ", "").Replace("=", "");
 
             //cette methode ne gere pas la valeur -1.
             decimal decimalValue = 0;

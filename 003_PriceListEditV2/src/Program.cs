@@ -33,7 +33,7 @@ namespace PriceListEditV2
             Document doc = new Document(args[1]);
 
             // les sous-fichiers conditionnels d'abord : ils apportent leurs propres signets
-            foreach (Bookmark signet in doc.Range.Bookmarks.Where(b => b.Name.Contains("_SSI_") || b.Name.Contains("_NSSI_")))
+            foreach (Bookmark signet in doc.Range.Bookmarks.Where(b => b.Name.Contains("_SSI_") || b.Name.Contains("_NSSI_")).ToList())
             {
                 string fichier = Outils.SousFichierInserable(donnees, signet.Name, log);
                 if (fichier != "" && File.Exists(modeles + fichier))
@@ -41,7 +41,7 @@ namespace PriceListEditV2
                 signet.Text = "";
                 signet.Remove();
             }
-            foreach (Bookmark signet in doc.Range.Bookmarks)
+            foreach (Bookmark signet in doc.Range.Bookmarks.ToList())
             {
                 string nom = signet.Name;
                 string fichierUtilisateur = donnees.getFFFFile(Outils.RemoveEndDigit(nom));
@@ -61,7 +61,7 @@ namespace PriceListEditV2
                 }
             }
             // les variables en dernier : aussi celles des documents insérés
-            foreach (Bookmark signet in doc.Range.Bookmarks.Where(b => b.Name.StartsWith("DDD_")))
+            foreach (Bookmark signet in doc.Range.Bookmarks.Where(b => b.Name.StartsWith("DDD_")).ToList())
                 Outils.insertSignetParNom(signet, donnees, doc, log);
             doc.Save(args[2]);
             log.Info("Document enregistré : " + args[2]);

@@ -58,6 +58,7 @@ public class PriceListEditTests
         Assert.Equal("1 234 567 EUR", Outils.FormatMontantSymbole("2 469 134 EUR", 2, "EUR"));
         Assert.Equal("123 456 EUR", Outils.FormatMontantSymbole("123456", 1, "EUR"));
         Assert.Equal("-1 EUR", Outils.FormatMontantSymbole("-1", 2, "EUR"));
+        Assert.Equal("1 234 567", Outils.FormatMontantSymbole("1234567"));
     }
 
     [Fact]
