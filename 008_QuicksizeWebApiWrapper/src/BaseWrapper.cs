@@ -40,6 +40,7 @@ namespace QuicksizeWebApiWrapper
 
         protected T ExtractResultFromContent<T>(HttpResponseMessage response)
         {
+            response.EnsureSuccessStatusCode();
             var result = response.Content.ReadAsStringAsync().Result;
             try
             {
@@ -54,6 +55,7 @@ namespace QuicksizeWebApiWrapper
 
         protected byte[] ExtractResultFromByteContent(HttpResponseMessage response)
         {
+            response.EnsureSuccessStatusCode();
             return response.Content.ReadAsByteArrayAsync().Result;
         }
 

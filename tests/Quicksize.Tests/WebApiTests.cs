@@ -68,6 +68,7 @@ namespace Quicksize.Tests
             Assert.Equal(file, wrapper.GetProject(info.id));
             Assert.True(wrapper.DeleteWebProject(info.id));
             Assert.Empty(wrapper.GetWebProjects(41));
+            Assert.Throws<System.Net.Http.HttpRequestException>(() => wrapper.GetProject(info.id));
         }
 
         [Fact]
