@@ -22,7 +22,7 @@ using (var cnx = new SQLiteConnection("Data Source=" + db))
 {
     cnx.Open();
     foreach (string sql in new[] { "GensetData.sql", "SampleGenerators.sql" })
-        new SQLiteCommand(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, sql)), cnx).ExecuteNonQuery();
+        using (var command = new SQLiteCommand(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, sql)), cnx)) command.ExecuteNonQuery();
 }
 
 // A project (480/277 V, 60 Hz, 3 phases, diesel, one generator) and its loads in two steps
