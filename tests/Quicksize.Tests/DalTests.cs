@@ -136,6 +136,7 @@ namespace Quicksize.Tests
             Assert.Equal("Los Angeles", nearest("United States", "90210", null));
             Assert.Equal("Montreal", nearest("Canada", null, "ON"));
             Assert.Equal("New York", nearest("Sri Lanka", null, null));
+            Assert.Equal("New York", nearest("France", null, null));
         }
 
         [Fact]
