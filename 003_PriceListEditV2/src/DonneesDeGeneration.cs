@@ -126,7 +126,7 @@ namespace PriceListEditV2
                         file = fff.Attributes["filename"].Value;
                         pos1 = file.IndexOf(expectedLanguage.ToUpper() + "_FFF_");
                         pos2 = file.IndexOf(".doc");
-                        varrr = Outils.RemoveEndDigit(file.Substring(pos1 + expectedLanguage.Length + 1).Replace(".doc", ""));
+                        varrr = Outils.RemoveEndDigit(file.Substring(pos1 < 0 ? 0 : pos1 + expectedLanguage.Length + 1).Replace(".doc", ""));
 
                         usersFFF.Add(varrr, file);
                     }

@@ -17,6 +17,7 @@ namespace QuickSizeBO
         public int exceeds_voltage_harmonics_step { get; set; }
         public bool phase_overloaded { get; set; }
         public String phase_overloaded_phases { get; set; }
+        public bool not_enough_regen_kw { get; set; }
 
         public String reject_reason { get; set; }
 

@@ -607,7 +607,7 @@ namespace QuickSizeCalculation
             if (genset.regen_KW < num13)
             {
                 genset.generator_acceptance.accepted = false;
-                genset.generator_acceptance.phase_overloaded = true;
+                genset.generator_acceptance.not_enough_regen_kw = true;
                 if (string.IsNullOrEmpty(genset.generator_acceptance.reject_reason))
                 {
                     genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_NOT_ENOUGH_REGEN_KW;
