@@ -77,14 +77,14 @@ namespace JSONManager
 
 				if (load is MiscNonLinearLoad)
 				{
-					MiscNonLinearLoad loadMise = load as MiscNonLinearLoad;
-					if (!loadMise.input_filtering.HasValue) loadMise.input_filtering = false;
+					MiscNonLinearLoad loadMisc = load as MiscNonLinearLoad;
+					if (!loadMisc.input_filtering.HasValue) loadMisc.input_filtering = false;
 				}
 
 				if (load is LightingLoad)
 				{
-					LightingLoad loadLightning = load as LightingLoad;
-					if (!loadLightning.input_filtering.HasValue) loadLightning.input_filtering = false;
+					LightingLoad loadLighting = load as LightingLoad;
+					if (!loadLighting.input_filtering.HasValue) loadLighting.input_filtering = false;
 				}
 
 				if (load is BatteryChargerLoad)
@@ -104,7 +104,7 @@ namespace JSONManager
 					BaseMotorLoad loadMotor = load as BaseMotorLoad;
 					if (!loadMotor.input_filtering.HasValue) loadMotor.input_filtering = false;
 					if (loadMotor.starting_method.name.Equals("VFD") && loadMotor.vfd_type == null) loadMotor.vfd_type = loadMotor.VfdTypes.FirstOrDefault();
-					if (!loadMotor.starting_method.name.Equals("VFD")) ((ALoadInfos)loadMotor).ResetCurrentHarmonics();
+					if (!loadMotor.starting_method.name.Equals("VFD")) loadMotor.ResetCurrentHarmonics();
 				}
 			}
 		}
