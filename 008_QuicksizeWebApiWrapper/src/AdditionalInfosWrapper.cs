@@ -17,7 +17,7 @@ namespace QuicksizeWebApiWrapper
 
         public bool SubmitRequest(bool isRequest, string comments, int distributorID, string gensetID, int webID, byte[] projectFile, byte[] specFile, byte[] sizingFile)
         {
-            string baseUrl = string.Format("{0}{1}/SubmitRequest?isRequest={2}&comments={3}&distributorID={4}&gensetID={5}&webID={6}", BaseUrl, AdditionnalInfoController, isRequest, Uri.EscapeDataString(comments ?? string.Empty), distributorID, Uri.EscapeDataString(gensetID ?? string.Empty), webID);
+            string url = string.Format("{0}{1}/SubmitRequest?isRequest={2}&comments={3}&distributorID={4}&gensetID={5}&webID={6}", BaseUrl, AdditionnalInfoController, isRequest, Uri.EscapeDataString(comments ?? string.Empty), distributorID, Uri.EscapeDataString(gensetID ?? string.Empty), webID);
 
             MultipartFormDataContent content = new MultipartFormDataContent();
             if (projectFile != null)
@@ -28,7 +28,7 @@ namespace QuicksizeWebApiWrapper
                 content.Add(new ByteArrayContent(sizingFile, 0, sizingFile.Length), "sizingFile", "sizingFile");
            
 
-            HttpResponseMessage response = Client.PostAsync(baseUrl, content).Result;
+            HttpResponseMessage response = Client.PostAsync(url, content).Result;
             return ExtractResultFromContent<bool>(response);
         }
     }

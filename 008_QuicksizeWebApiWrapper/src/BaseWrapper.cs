@@ -15,9 +15,7 @@ namespace QuicksizeWebApiWrapper
         {
             get
             {
-                var url = ConfigurationManager.AppSettings["UrlApi"];
-
-                return url.ToString();
+                return ConfigurationManager.AppSettings["UrlApi"].ToString();
             }
         }
 
@@ -35,7 +33,7 @@ namespace QuicksizeWebApiWrapper
 
         protected StringContent ObjToStringContent(object obj)
         {
-            return new StringContent(JsonConvert.SerializeObject(obj).ToString(), Encoding.UTF8, "application/json");
+            return new StringContent(JsonConvert.SerializeObject(obj), Encoding.UTF8, "application/json");
         }
 
         protected T ExtractResultFromContent<T>(HttpResponseMessage response)
@@ -44,8 +42,7 @@ namespace QuicksizeWebApiWrapper
             var result = response.Content.ReadAsStringAsync().Result;
             try
             {
-                var objResult = JsonConvert.DeserializeObject<T>(result);
-                return objResult;
+                return JsonConvert.DeserializeObject<T>(result);
             }
             catch (Exception)
             {

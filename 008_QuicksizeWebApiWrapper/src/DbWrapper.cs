@@ -24,9 +24,7 @@ namespace QuicksizeWebApiWrapper
 
         public byte[] GetLastCompressedDb()
         {
-            var response = Client.GetByteArrayAsync(BaseUrl + DbController + "/GetLastCompressedDatabase?uncrypted=false").Result;
-
-            return response;
+            return Client.GetByteArrayAsync(BaseUrl + DbController + "/GetLastCompressedDatabase?uncrypted=false").Result;
         }
     }
 }

@@ -21,9 +21,7 @@ namespace QuicksizeWebApiWrapper
 
             HttpResponseMessage response = Client.PostAsync(BaseUrl + ProjectController + "/GetWebProjects", JObjToStringContent(request)).Result;
 
-            var listProject = ExtractResultFromContent<IEnumerable<ProjectInfoModel>>(response);
-
-            return listProject;
+            return ExtractResultFromContent<IEnumerable<ProjectInfoModel>>(response);
         }
 
         public byte[] GetProject(int idProject)

@@ -14,7 +14,7 @@ namespace QuicksizeWebApiWrapper
             }
             else
             {
-                var toto = response.Content.ReadAsStringAsync().Result;
+                _ = response.Content.ReadAsStringAsync().Result;
                 return false;
             }
         }
