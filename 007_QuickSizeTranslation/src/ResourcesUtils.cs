@@ -12,8 +12,8 @@ namespace QuicksizeTranslation
             try
             {
                 var resource = new ResourceManager("QuicksizeTranslation.Resources", typeof(Resources).Assembly).GetResourceSet(Thread.CurrentThread.CurrentCulture, true, true);
-                var i = resource.OfType<System.Collections.DictionaryEntry>().FirstOrDefault(e => e.Key.ToString().ToUpper() == Key.ToUpper().Replace(" ", ""));
-                return i.Value != null ? i.Value.ToString() : "#FIELD NOT FOUND#";
+                var entry = resource.OfType<System.Collections.DictionaryEntry>().FirstOrDefault(e => e.Key.ToString().ToUpper() == Key.ToUpper().Replace(" ", ""));
+                return entry.Value != null ? entry.Value.ToString() : "#FIELD NOT FOUND#";
             }
             catch (Exception e)
             {
