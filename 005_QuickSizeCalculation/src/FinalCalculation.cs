@@ -387,7 +387,6 @@ namespace QuickSizeCalculation
             KeyValuePair<int, double> keyValuePair = new KeyValuePair<int, double>(0, 0.0);
             double num = 0.0;
             double num2 = 0.0;
-            LoadStepModel loadStepModel = null;
             foreach (LoadStepModel loadStepModel2 in liste_steps)
             {
                 num = (double)loadStepModel2.powerCalculationResult.StartingLoadCalculation.kW + num2;
