@@ -358,24 +358,24 @@ namespace QuickSizeCalculation
 
         private void CalculateSiteDeratedkW(GeneratorModel genset)
         {
-            double num = 0.0;
+            double altitudeDerate = 0.0;
             if (this.project_settings.profile_site.altitude >= (double)genset.base_alt)
             {
-                num = this.project_settings.profile_site.altitude - (double)genset.base_alt;
-                num /= (double)genset.base_alt_derate;
-                num = num * (double)genset.slope_alt_derate / 100.0;
+                altitudeDerate = this.project_settings.profile_site.altitude - (double)genset.base_alt;
+                altitudeDerate /= (double)genset.base_alt_derate;
+                altitudeDerate = altitudeDerate * (double)genset.slope_alt_derate / 100.0;
             }
-            genset.generator_derate.altitude_derate = num;
-            double num2 = 0.0;
+            genset.generator_derate.altitude_derate = altitudeDerate;
+            double temperatureDerate = 0.0;
             if (this.project_settings.profile_site.max_ambiant_temp >= (double)genset.base_temp)
             {
-                num2 = this.project_settings.profile_site.max_ambiant_temp - (double)genset.base_temp;
-                num2 /= (double)genset.base_temp_derate;
-                num2 = num2 * (double)genset.slope_temp_derate / 100.0;
+                temperatureDerate = this.project_settings.profile_site.max_ambiant_temp - (double)genset.base_temp;
+                temperatureDerate /= (double)genset.base_temp_derate;
+                temperatureDerate = temperatureDerate * (double)genset.slope_temp_derate / 100.0;
             }
-            genset.generator_derate.temperature_derate = num2;
+            genset.generator_derate.temperature_derate = temperatureDerate;
             genset.SetRatedkW(this.project_settings.profile_electrical.alt_temp_rise_duty);
-            genset.generator_derate.derated_kw = genset.rated_kw * (1.0 - (num + num2));
+            genset.generator_derate.derated_kw = genset.rated_kw * (1.0 - (altitudeDerate + temperatureDerate));
             genset.generator_derate.derated_kva = genset.generator_derate.derated_kw / 0.8;
             genset.nb_gensets = this.project_settings.profile_electrical.qte_gens;
             genset.kw_used = FinalCalculationResult.powerCalculationResult.RunningLoadCalculation.kW / genset.nb_gensets / genset.generator_derate.derated_kw;
