@@ -384,23 +384,23 @@ namespace QuickSizeCalculation
 
         private void CheckForRejections(GeneratorModel genset, List<LoadStepModel> liste_steps)
         {
-            KeyValuePair<int, double> keyValuePair = new KeyValuePair<int, double>(0, 0.0);
-            double num = 0.0;
-            double num2 = 0.0;
-            foreach (LoadStepModel loadStepModel2 in liste_steps)
+            KeyValuePair<int, double> peakStartingKw = new KeyValuePair<int, double>(0, 0.0);
+            double startingKw = 0.0;
+            double previousRunningKw = 0.0;
+            foreach (LoadStepModel step in liste_steps)
             {
-                num = (double)loadStepModel2.powerCalculationResult.StartingLoadCalculation.kW + num2;
-                if (loadStepModel2.isVirtual)
+                startingKw = (double)step.powerCalculationResult.StartingLoadCalculation.kW + previousRunningKw;
+                if (step.isVirtual)
                 {
-                    num -= (double)loadStepModel2.powerCalculationResult.RunningLoadCalculation.kW;
+                    startingKw -= (double)step.powerCalculationResult.RunningLoadCalculation.kW;
                 }
-                if (num > keyValuePair.Value)
+                if (startingKw > peakStartingKw.Value)
                 {
-                    keyValuePair = new KeyValuePair<int, double>(loadStepModel2.id, num);
+                    peakStartingKw = new KeyValuePair<int, double>(step.id, startingKw);
                 }
-                num2 += (double)loadStepModel2.powerCalculationResult.RunningLoadCalculation.kW;
+                previousRunningKw += (double)step.powerCalculationResult.RunningLoadCalculation.kW;
             }
-            if (keyValuePair.Value / (double)genset.nb_gensets > genset.starting_kw)
+            if (peakStartingKw.Value / (double)genset.nb_gensets > genset.starting_kw)
             {
                 genset.generator_acceptance.accepted = false;
                 genset.generator_acceptance.not_enough_starting_power = true;
@@ -409,8 +409,8 @@ namespace QuickSizeCalculation
                     genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_NOT_ENOUGH_SP;
                 }
             }
-            double num3 = project_settings.profile_engine.min_load * genset.generator_derate.derated_kw;
-            if (FinalCalculationResult.powerCalculationResult.RunningLoadCalculation.kW / genset.nb_gensets < num3)
+            double minLoadKw = project_settings.profile_engine.min_load * genset.generator_derate.derated_kw;
+            if (FinalCalculationResult.powerCalculationResult.RunningLoadCalculation.kW / genset.nb_gensets < minLoadKw)
             {
                 genset.generator_acceptance.accepted = false;
                 genset.generator_acceptance.lower_than_min_load = true;
@@ -419,8 +419,8 @@ namespace QuickSizeCalculation
                     genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_LOWER_MIN_LOAD;
                 }
             }
-            double num4 = project_settings.profile_engine.max_load * genset.generator_derate.derated_kw;
-            if (FinalCalculationResult.powerCalculationResult.RunningLoadCalculation.kW / genset.nb_gensets > num4)
+            double maxLoadKw = project_settings.profile_engine.max_load * genset.generator_derate.derated_kw;
+            if (FinalCalculationResult.powerCalculationResult.RunningLoadCalculation.kW / genset.nb_gensets > maxLoadKw)
             {
                 genset.generator_acceptance.accepted = false;
                 genset.generator_acceptance.higher_than_max_load = true;
@@ -429,137 +429,137 @@ namespace QuickSizeCalculation
                     genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_HIGHER_MAX_LOAD;
                 }
             }
-            LoadStepModel loadStepModel3 = null;
-            bool flag = false;
+            LoadStepModel previousStep = null;
+            bool beyondDipCurve = false;
             double voltage_dip = project_settings.profile_requirements.voltage_dip;
-            foreach (LoadStepModel loadStepModel4 in liste_steps)
+            foreach (LoadStepModel step in liste_steps)
             {
-                double num5 = (double)loadStepModel4.powerCalculationResult.StartingLoadCalculation.kW / genset.nb_gensets / genset.base_freq_dip_kw;
-                if (num5 > 1.0)
+                double freqDipLoadRatio = (double)step.powerCalculationResult.StartingLoadCalculation.kW / genset.nb_gensets / genset.base_freq_dip_kw;
+                if (freqDipLoadRatio > 1.0)
                 {
-                    genset.step_freq_dip_dict.Add(loadStepModel4.id, null);
+                    genset.step_freq_dip_dict.Add(step.id, null);
                     genset.generator_acceptance.accepted = false;
                     genset.generator_acceptance.exceeds_frequency_dip = true;
                     genset.max_freq_dip = null;
                     if (string.IsNullOrEmpty(genset.generator_acceptance.reject_reason))
                     {
-                        genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_EXCEEDS_FREQ_DIP.Replace("{0}", loadStepModel4.id.ToString());
+                        genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_EXCEEDS_FREQ_DIP.Replace("{0}", step.id.ToString());
                     }
                     genset.generator_acceptance.accepted = false;
                     genset.generator_acceptance.exceeds_voltage_dip = true;
                     genset.max_voltage_dip = null;
                     if (string.IsNullOrEmpty(genset.generator_acceptance.reject_reason))
                     {
-                        genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_EXCEEDS_VOLTAGE_DIP.Replace("{0}",loadStepModel4.id.ToString());
+                        genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_EXCEEDS_VOLTAGE_DIP.Replace("{0}",step.id.ToString());
                     }
-                    flag = true;
+                    beyondDipCurve = true;
                 }
                 else
                 {
-                    double num6 = (genset.freq_X[3] * Math.Pow(num5, 4.0) + genset.freq_X[2] * Math.Pow(num5, 3.0) + genset.freq_X[1] * Math.Pow(num5, 2.0) + genset.freq_X[0] * num5) * genset.base_freq_dip;
-                    num6 /= 100.0;
-                    genset.step_freq_dip_dict.Add(loadStepModel4.id, num6);
-                    if (genset.max_freq_dip == null || (double)genset.max_freq_dip < num6)
+                    double stepFreqDip = (genset.freq_X[3] * Math.Pow(freqDipLoadRatio, 4.0) + genset.freq_X[2] * Math.Pow(freqDipLoadRatio, 3.0) + genset.freq_X[1] * Math.Pow(freqDipLoadRatio, 2.0) + genset.freq_X[0] * freqDipLoadRatio) * genset.base_freq_dip;
+                    stepFreqDip /= 100.0;
+                    genset.step_freq_dip_dict.Add(step.id, stepFreqDip);
+                    if (genset.max_freq_dip == null || (double)genset.max_freq_dip < stepFreqDip)
                     {
-                        if (!flag)
+                        if (!beyondDipCurve)
                         {
-                            genset.max_freq_dip = num6 >= 0.0 ? num6 : 0.0;
+                            genset.max_freq_dip = stepFreqDip >= 0.0 ? stepFreqDip : 0.0;
                         }
                     }
-                    if (num6 > (double)project_settings.profile_requirements.frequency_dip)
+                    if (stepFreqDip > (double)project_settings.profile_requirements.frequency_dip)
                     {
                         genset.generator_acceptance.accepted = false;
                         genset.generator_acceptance.exceeds_frequency_dip = true;
                         if (string.IsNullOrEmpty(genset.generator_acceptance.reject_reason))
                         {
-                            genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_EXCEEDS_FREQ_DIP.Replace("{0}", loadStepModel4.id.ToString());
+                            genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_EXCEEDS_FREQ_DIP.Replace("{0}", step.id.ToString());
                         }
                     }
-                    double num7 = 0.0;
-                    if (loadStepModel3 != null)
+                    double preload = 0.0;
+                    if (previousStep != null)
                     {
-                        num7 = (double)loadStepModel3.cumulativePowerCalculationResult.RunningLoadCalculation.kVA / genset.nb_gensets / genset.base_kva * 0.2;
+                        preload = (double)previousStep.cumulativePowerCalculationResult.RunningLoadCalculation.kVA / genset.nb_gensets / genset.base_kva * 0.2;
                     }
-                    double num8 = (double)loadStepModel4.powerCalculationResult.StartingLoadCalculation.kVA / genset.nb_gensets / genset.starting_kva;
-                    if (num8 > 1.0)
+                    double voltageDipLoadRatio = (double)step.powerCalculationResult.StartingLoadCalculation.kVA / genset.nb_gensets / genset.starting_kva;
+                    if (voltageDipLoadRatio > 1.0)
                     {
-                        genset.step_voltage_dip_dict.Add(loadStepModel4.id, null);
+                        genset.step_voltage_dip_dict.Add(step.id, null);
                         genset.generator_acceptance.accepted = false;
                         genset.generator_acceptance.exceeds_voltage_dip = true;
                         genset.max_voltage_dip = null;
                         if (string.IsNullOrEmpty(genset.generator_acceptance.reject_reason))
                         {
-                            genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_EXCEEDS_VOLTAGE_DIP.Replace("{0}", loadStepModel4.id.ToString());
+                            genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_EXCEEDS_VOLTAGE_DIP.Replace("{0}", step.id.ToString());
                         }
-                        flag = true;
+                        beyondDipCurve = true;
                     }
                     else
                     {
-                        double num9 = (genset.alt_X[3] * Math.Pow(num8, 4.0) + genset.alt_X[2] * Math.Pow(num8, 3.0) + genset.alt_X[1] * Math.Pow(num8, 2.0) + genset.alt_X[0] * num8) * 35.0 * (1.0 + num7);
-                        num9 /= 100.0;
-                        num9 += num6 * (double)genset.k_factor;
-                        genset.step_voltage_dip_dict.Add(loadStepModel4.id, num9);
-                        if (genset.max_voltage_dip == null || (double)genset.max_voltage_dip < num9)
+                        double stepVoltageDip = (genset.alt_X[3] * Math.Pow(voltageDipLoadRatio, 4.0) + genset.alt_X[2] * Math.Pow(voltageDipLoadRatio, 3.0) + genset.alt_X[1] * Math.Pow(voltageDipLoadRatio, 2.0) + genset.alt_X[0] * voltageDipLoadRatio) * 35.0 * (1.0 + preload);
+                        stepVoltageDip /= 100.0;
+                        stepVoltageDip += stepFreqDip * (double)genset.k_factor;
+                        genset.step_voltage_dip_dict.Add(step.id, stepVoltageDip);
+                        if (genset.max_voltage_dip == null || (double)genset.max_voltage_dip < stepVoltageDip)
                         {
-                            if (!flag)
+                            if (!beyondDipCurve)
                             {
-                                genset.max_voltage_dip = num9;
+                                genset.max_voltage_dip = stepVoltageDip;
                             }
                         }
-                        if (loadStepModel4.overridenMaxVoltageDip != null && num9 > loadStepModel4.overridenMaxVoltageDip.Voltage)
+                        if (step.overridenMaxVoltageDip != null && stepVoltageDip > step.overridenMaxVoltageDip.Voltage)
                         {
-                            if (this.FinalCalculationResult.overridenMaxVoltage == null || FinalCalculationResult.overridenMaxVoltage.Voltage > loadStepModel4.overridenMaxVoltageDip.Voltage)
+                            if (this.FinalCalculationResult.overridenMaxVoltage == null || FinalCalculationResult.overridenMaxVoltage.Voltage > step.overridenMaxVoltageDip.Voltage)
                             {
-                                FinalCalculationResult.overridenMaxVoltage = new MaxVoltageDip(loadStepModel4.overridenMaxVoltageDip.Voltage, string.Format("({0} - {1}{2})", loadStepModel4.overridenMaxVoltageDip.LoadName, QuicksizeTranslation.Resources.step, loadStepModel4.id.ToString()));
+                                FinalCalculationResult.overridenMaxVoltage = new MaxVoltageDip(step.overridenMaxVoltageDip.Voltage, string.Format("({0} - {1}{2})", step.overridenMaxVoltageDip.LoadName, QuicksizeTranslation.Resources.step, step.id.ToString()));
                             }
                             genset.generator_acceptance.accepted = false;
                             genset.generator_acceptance.exceeds_voltage_dip = true;
                             if (string.IsNullOrEmpty(genset.generator_acceptance.reject_reason))
                             {
-                                genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_EXCEEDS_VOLTAGE_DIP.Replace("{0}", loadStepModel4.id.ToString());
+                                genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_EXCEEDS_VOLTAGE_DIP.Replace("{0}", step.id.ToString());
                             }
                         }
-                        else if (num9 > voltage_dip)
+                        else if (stepVoltageDip > voltage_dip)
                         {
                             genset.generator_acceptance.accepted = false;
                             genset.generator_acceptance.exceeds_voltage_dip = true;
                             if (string.IsNullOrEmpty(genset.generator_acceptance.reject_reason))
                             {
-                                genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_EXCEEDS_VOLTAGE_DIP.Replace("{0}", loadStepModel4.id.ToString());
+                                genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_EXCEEDS_VOLTAGE_DIP.Replace("{0}", step.id.ToString());
                             }
                         }
                     }
-                    loadStepModel3 = loadStepModel4;
+                    previousStep = step;
                 }
             }
-            List<ALoadInfos> list = new List<ALoadInfos>();
-            foreach (LoadStepModel loadStepModel5 in from x in liste_steps
+            List<ALoadInfos> cumulativeLoads = new List<ALoadInfos>();
+            foreach (LoadStepModel step in from x in liste_steps
                                                      where !x.isVirtual
                                                      select x)
             {
-                list.AddRange(loadStepModel5.listeLoads);
-                double num10 = HarmonicCalculation.Calculate(this.project_settings, genset, list, (int)genset.nb_gensets);
-                genset.step_vthd_dict.Add(loadStepModel5.id, num10);
-                if (genset.max_vthd == null || (genset.max_vthd.GetValueOrDefault() == 0.0 && genset.max_vthd != null) || (double)genset.max_vthd < num10)
+                cumulativeLoads.AddRange(step.listeLoads);
+                double stepVthd = HarmonicCalculation.Calculate(this.project_settings, genset, cumulativeLoads, (int)genset.nb_gensets);
+                genset.step_vthd_dict.Add(step.id, stepVthd);
+                if (genset.max_vthd == null || (genset.max_vthd.GetValueOrDefault() == 0.0 && genset.max_vthd != null) || (double)genset.max_vthd < stepVthd)
                 {
-                    genset.max_vthd = num10;
+                    genset.max_vthd = stepVthd;
                 }
-                double? num11 = project_settings.profile_requirements.harmonic_distorsion;
-                if (num11 != null)
+                double? harmonicDistorsion = project_settings.profile_requirements.harmonic_distorsion;
+                if (harmonicDistorsion != null)
                 {
-                    if (num10 > num11.Value)
+                    if (stepVthd > harmonicDistorsion.Value)
                     {
                         genset.generator_acceptance.accepted = false;
                         genset.generator_acceptance.exceeds_voltage_harmonics = true;
                         if (string.IsNullOrEmpty(genset.generator_acceptance.reject_reason))
                         {
-                            genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_EXCEEDS_VTHD.Replace("{0}", loadStepModel5.id.ToString());
+                            genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_EXCEEDS_VTHD.Replace("{0}", step.id.ToString());
                         }
                     }
                 }
             }
-            double num12 = (genset.phase == 3) ? (genset.generator_derate.derated_kw / 3.0) : (genset.generator_derate.derated_kw / 2.0);
-            if ((double)FinalCalculationResult.phase_C / (double)genset.nb_gensets > num12)
+            double maxPhaseKw = (genset.phase == 3) ? (genset.generator_derate.derated_kw / 3.0) : (genset.generator_derate.derated_kw / 2.0);
+            if ((double)FinalCalculationResult.phase_C / (double)genset.nb_gensets > maxPhaseKw)
             {
                 genset.generator_acceptance.accepted = false;
                 genset.generator_acceptance.phase_overloaded = true;
@@ -568,7 +568,7 @@ namespace QuickSizeCalculation
                     genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_PHASE_OVERLOADED.Replace("{0}", "C");
                 }
             }
-            if ((double)FinalCalculationResult.phase_B / (double)genset.nb_gensets > num12)
+            if ((double)FinalCalculationResult.phase_B / (double)genset.nb_gensets > maxPhaseKw)
             {
                 genset.generator_acceptance.accepted = false;
                 genset.generator_acceptance.phase_overloaded = true;
@@ -577,7 +577,7 @@ namespace QuickSizeCalculation
                     genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_PHASE_OVERLOADED.Replace("{0}", "B");
                 }
             }
-            if ((double)FinalCalculationResult.phase_A / (double)genset.nb_gensets > num12)
+            if ((double)FinalCalculationResult.phase_A / (double)genset.nb_gensets > maxPhaseKw)
             {
                 genset.generator_acceptance.accepted = false;
                 genset.generator_acceptance.phase_overloaded = true;
@@ -586,24 +586,24 @@ namespace QuickSizeCalculation
                     genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_PHASE_OVERLOADED.Replace("{0}", "A");
                 }
             }
-            double num13 = 0.0;
-            foreach (LoadStepModel loadStepModel6 in (from x in liste_steps
+            double regenerativeDriveKw = 0.0;
+            foreach (LoadStepModel step in (from x in liste_steps
                                                       where !x.isVirtual
                                                       select x))
             {
-                foreach (ALoadInfos item in loadStepModel6.listeLoads)
+                foreach (ALoadInfos load in step.listeLoads)
                 {
-                    if (item.GetType().ToString().Equals("QuickSizeBO.ElevatorLoad"))
+                    if (load.GetType().ToString().Equals("QuickSizeBO.ElevatorLoad"))
                     {
-                        ElevatorLoad elevatorLoad = (ElevatorLoad)item;
+                        ElevatorLoad elevatorLoad = (ElevatorLoad)load;
                         if (elevatorLoad.regenerative_drive)
                         {
-                            num13 += elevatorLoad.final_regenerative_drive_kw;
+                            regenerativeDriveKw += elevatorLoad.final_regenerative_drive_kw;
                         }
                     }
                 }
             }
-            if (genset.regen_KW < num13)
+            if (genset.regen_KW < regenerativeDriveKw)
             {
                 genset.generator_acceptance.accepted = false;
                 genset.generator_acceptance.not_enough_regen_kw = true;
@@ -612,18 +612,18 @@ namespace QuickSizeCalculation
                     genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_NOT_ENOUGH_REGEN_KW;
                 }
             }
-            foreach (LoadStepModel loadStepModel7 in liste_steps)
+            foreach (LoadStepModel step in liste_steps)
             {
-                double num14 = genset.freq_t_X[3] * Math.Pow((double)loadStepModel7.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 4.0);
-                double num15 = num14 + genset.freq_t_X[2] * Math.Pow((double)loadStepModel7.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 3.0);
-                double num16 = num15 + genset.freq_t_X[1] * Math.Pow((double)loadStepModel7.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 2.0);
-                double num17 = (num16 + genset.freq_t_X[0] * (double)loadStepModel7.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw) * genset.freq_t;
-                double num18 = genset.alt_t_X[3] * Math.Pow((double)loadStepModel7.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 4.0);
-                double num19 = num18 + genset.alt_t_X[2] * Math.Pow((double)loadStepModel7.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 3.0);
-                double num20 = num19 + genset.alt_t_X[1] * Math.Pow((double)loadStepModel7.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 2.0);
-                double num21 = (num20 + genset.alt_t_X[0] * (double)loadStepModel7.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw) * genset.alt_t;
-                genset.step_freq_time_dict.Add(loadStepModel7.id, num17);
-                genset.step_volt_time_dict.Add(loadStepModel7.id, num21);
+                double freqTime4 = genset.freq_t_X[3] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 4.0);
+                double freqTime3 = freqTime4 + genset.freq_t_X[2] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 3.0);
+                double freqTime2 = freqTime3 + genset.freq_t_X[1] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 2.0);
+                double stepFreqTime = (freqTime2 + genset.freq_t_X[0] * (double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw) * genset.freq_t;
+                double voltTime4 = genset.alt_t_X[3] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 4.0);
+                double voltTime3 = voltTime4 + genset.alt_t_X[2] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 3.0);
+                double voltTime2 = voltTime3 + genset.alt_t_X[1] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 2.0);
+                double stepVoltTime = (voltTime2 + genset.alt_t_X[0] * (double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw) * genset.alt_t;
+                genset.step_freq_time_dict.Add(step.id, stepFreqTime);
+                genset.step_volt_time_dict.Add(step.id, stepVoltTime);
             }
         }
 
