@@ -237,20 +237,17 @@ namespace QuickSizeCalculation
             this.lastStep = new LoadStepModel();
             this.lastStep.id = maxID;
             this.lastStep.isVirtual = true;
-            foreach (LoadStepModel item in from x in listSteps
+            foreach (LoadStepModel step in from x in listSteps
                                            where x.id != 0
                                            select x)
             {
-                foreach (ALoadInfos item2 in item.listeLoads)
+                foreach (ALoadInfos load in step.listeLoads)
                 {
-                    Type type = item2.GetType();
-                    string text = type.ToString();
-                    string text2 = text;
-                    switch (text2)
+                    switch (load.GetType().ToString())
                     {
                         case "QuickSizeBO.MiscLinearLoad":
                             {
-                                MiscLinearLoad miscLinearLoad = (MiscLinearLoad)item2;
+                                MiscLinearLoad miscLinearLoad = (MiscLinearLoad)load;
                                 if (miscLinearLoad.can_turn_on_off)
                                 {
                                     this.lastStep.listeLoads.Add(miscLinearLoad);
@@ -259,7 +256,7 @@ namespace QuickSizeCalculation
                             }
                         case "QuickSizeBO.MiscNonLinearLoad":
                             {
-                                MiscNonLinearLoad miscNonLinearLoad = (MiscNonLinearLoad)item2;
+                                MiscNonLinearLoad miscNonLinearLoad = (MiscNonLinearLoad)load;
                                 if (miscNonLinearLoad.can_turn_on_off)
                                 {
                                     this.lastStep.listeLoads.Add(miscNonLinearLoad);
@@ -268,7 +265,7 @@ namespace QuickSizeCalculation
                             }
                         case "QuickSizeBO.MedicalEquipmentLoad":
                             {
-                                MedicalEquipmentLoad medicalEquipmentLoad = (MedicalEquipmentLoad)item2;
+                                MedicalEquipmentLoad medicalEquipmentLoad = (MedicalEquipmentLoad)load;
                                 if (medicalEquipmentLoad.can_turn_on_off)
                                 {
                                     this.lastStep.listeLoads.Add(medicalEquipmentLoad);
@@ -277,7 +274,7 @@ namespace QuickSizeCalculation
                             }
                         case "QuickSizeBO.WelderLoad":
                             {
-                                WelderLoad welderLoad = (WelderLoad)item2;
+                                WelderLoad welderLoad = (WelderLoad)load;
                                 if (welderLoad.can_turn_on_off)
                                 {
                                     this.lastStep.listeLoads.Add(welderLoad);
@@ -286,7 +283,7 @@ namespace QuickSizeCalculation
                             }
                         case "QuickSizeBO.MotorLoad":
                             {
-                                MotorLoad motorLoad = (MotorLoad)item2;
+                                MotorLoad motorLoad = (MotorLoad)load;
                                 if (motorLoad.can_turn_on_off)
                                 {
                                     this.lastStep.listeLoads.Add(motorLoad);
@@ -295,7 +292,7 @@ namespace QuickSizeCalculation
                             }
                         case "QuickSizeBO.AirConditionerLoad":
                             {
-                                AirConditionerLoad airConditionerLoad = (AirConditionerLoad)item2;
+                                AirConditionerLoad airConditionerLoad = (AirConditionerLoad)load;
                                 if (airConditionerLoad.can_turn_on_off)
                                 {
                                     this.lastStep.listeLoads.Add(airConditionerLoad);
@@ -304,7 +301,7 @@ namespace QuickSizeCalculation
                             }
                         case "QuickSizeBO.FirePumpLoad":
                             {
-                                FirePumpLoad firePumpLoad = (FirePumpLoad)item2;
+                                FirePumpLoad firePumpLoad = (FirePumpLoad)load;
                                 if (firePumpLoad.can_turn_on_off)
                                 {
                                     this.lastStep.listeLoads.Add(firePumpLoad);
@@ -313,7 +310,7 @@ namespace QuickSizeCalculation
                             }
                         case "QuickSizeBO.ElevatorLoad":
                             {
-                                ElevatorLoad elevatorLoad = (ElevatorLoad)item2;
+                                ElevatorLoad elevatorLoad = (ElevatorLoad)load;
                                 if (elevatorLoad.can_turn_on_off)
                                 {
                                     this.lastStep.listeLoads.Add(elevatorLoad);
