@@ -66,27 +66,27 @@ namespace QuickSizeCalculation
 
         private List<LoadStepModel> CreateSteps(List<ALoadInfos> listLoadsConfondues)
         {
-            List<LoadStepModel> list = new List<LoadStepModel>();
+            List<LoadStepModel> steps = new List<LoadStepModel>();
             foreach (ALoadInfos load in listLoadsConfondues)
             {
                 if (load.step != 0)
                 {
                     load.threePhase = load.load_connection.name == "3_PHASES";
                     LoadCalculation.Calculate(load, project_settings);
-                    if (list.Exists(x => x.id == load.step))
+                    if (steps.Exists(x => x.id == load.step))
                     {
-                        list.Find(x => x.id == load.step).listeLoads.Add(load);
+                        steps.Find(x => x.id == load.step).listeLoads.Add(load);
                     }
                     else
                     {
                         LoadStepModel loadStepModel = new LoadStepModel();
                         loadStepModel.id = load.step;
                         loadStepModel.listeLoads.Add(load);
-                        list.Add(loadStepModel);
+                        steps.Add(loadStepModel);
                     }
                 }
             }
-            return list.OrderBy(x => x.id).ToList();
+            return steps.OrderBy(x => x.id).ToList();
         }
 
         private void AddingLoadsWithinAStep(LoadStepModel step)
@@ -107,10 +107,10 @@ namespace QuickSizeCalculation
                 step.powerCalculationResult.StartingLoadCalculation.kVARs += load.calculation_result.StartingLoadCalculation.kVARs;
                 if (load.threePhase)
                 {
-                    double num = (double)load.calculation_result.RunningLoadCalculation.kW / 3.0;
-                    step.phase_A += num;
-                    step.phase_B += num;
-                    step.phase_C += num;
+                    double kwPerPhase = (double)load.calculation_result.RunningLoadCalculation.kW / 3.0;
+                    step.phase_A += kwPerPhase;
+                    step.phase_B += kwPerPhase;
+                    step.phase_C += kwPerPhase;
                 }
                 else
                 {
@@ -118,41 +118,41 @@ namespace QuickSizeCalculation
                     {
                         case "LOAD_PHASE_AB":
                             {
-                                double num = (double)load.calculation_result.RunningLoadCalculation.kW / 2.0;
-                                step.phase_A += num;
-                                step.phase_B += num;
+                                double kwPerPhase = (double)load.calculation_result.RunningLoadCalculation.kW / 2.0;
+                                step.phase_A += kwPerPhase;
+                                step.phase_B += kwPerPhase;
                                 break;
                             }
                         case "LOAD_PHASE_BC":
                             {
-                                double num = (double)load.calculation_result.RunningLoadCalculation.kW / 2.0;
-                                step.phase_B += num;
-                                step.phase_C += num;
+                                double kwPerPhase = (double)load.calculation_result.RunningLoadCalculation.kW / 2.0;
+                                step.phase_B += kwPerPhase;
+                                step.phase_C += kwPerPhase;
                                 break;
                             }
                         case "LOAD_PHASE_AC":
                             {
-                                double num = (double)load.calculation_result.RunningLoadCalculation.kW / 2.0;
-                                step.phase_A += num;
-                                step.phase_C += num;
+                                double kwPerPhase = (double)load.calculation_result.RunningLoadCalculation.kW / 2.0;
+                                step.phase_A += kwPerPhase;
+                                step.phase_C += kwPerPhase;
                                 break;
                             }
                         case "LOAD_PHASE_AN":
                             {
-                                double num = (double)load.calculation_result.RunningLoadCalculation.kW;
-                                step.phase_A += num;
+                                double kwPerPhase = (double)load.calculation_result.RunningLoadCalculation.kW;
+                                step.phase_A += kwPerPhase;
                                 break;
                             }
                         case "LOAD_PHASE_BN":
                             {
-                                double num = (double)load.calculation_result.RunningLoadCalculation.kW;
-                                step.phase_B += num;
+                                double kwPerPhase = (double)load.calculation_result.RunningLoadCalculation.kW;
+                                step.phase_B += kwPerPhase;
                                 break;
                             }
                         case "LOAD_PHASE_CN":
                             {
-                                double num = (double)load.calculation_result.RunningLoadCalculation.kW;
-                                step.phase_C += num;
+                                double kwPerPhase = (double)load.calculation_result.RunningLoadCalculation.kW;
+                                step.phase_C += kwPerPhase;
                                 break;
                             }
                     }
