@@ -356,19 +356,19 @@ namespace QuickSizeCalculation
         private void CalculateSiteDeratedkW(GeneratorModel genset)
         {
             double altitudeDerate = 0.0;
-            if (this.project_settings.profile_site.altitude >= (double)genset.base_alt)
+            if (this.project_settings.profile_site.altitude >= genset.base_alt)
             {
-                altitudeDerate = this.project_settings.profile_site.altitude - (double)genset.base_alt;
-                altitudeDerate /= (double)genset.base_alt_derate;
-                altitudeDerate = altitudeDerate * (double)genset.slope_alt_derate / 100.0;
+                altitudeDerate = this.project_settings.profile_site.altitude - genset.base_alt;
+                altitudeDerate /= genset.base_alt_derate;
+                altitudeDerate = altitudeDerate * genset.slope_alt_derate / 100.0;
             }
             genset.generator_derate.altitude_derate = altitudeDerate;
             double temperatureDerate = 0.0;
-            if (this.project_settings.profile_site.max_ambiant_temp >= (double)genset.base_temp)
+            if (this.project_settings.profile_site.max_ambiant_temp >= genset.base_temp)
             {
-                temperatureDerate = this.project_settings.profile_site.max_ambiant_temp - (double)genset.base_temp;
-                temperatureDerate /= (double)genset.base_temp_derate;
-                temperatureDerate = temperatureDerate * (double)genset.slope_temp_derate / 100.0;
+                temperatureDerate = this.project_settings.profile_site.max_ambiant_temp - genset.base_temp;
+                temperatureDerate /= genset.base_temp_derate;
+                temperatureDerate = temperatureDerate * genset.slope_temp_derate / 100.0;
             }
             genset.generator_derate.temperature_derate = temperatureDerate;
             genset.SetRatedkW(this.project_settings.profile_electrical.alt_temp_rise_duty);
@@ -397,7 +397,7 @@ namespace QuickSizeCalculation
                 }
                 previousRunningKw += (double)step.powerCalculationResult.RunningLoadCalculation.kW;
             }
-            if (peakStartingKw.Value / (double)genset.nb_gensets > genset.starting_kw)
+            if (peakStartingKw.Value / genset.nb_gensets > genset.starting_kw)
             {
                 genset.generator_acceptance.accepted = false;
                 genset.generator_acceptance.not_enough_starting_power = true;
@@ -463,7 +463,7 @@ namespace QuickSizeCalculation
                             genset.max_freq_dip = stepFreqDip >= 0.0 ? stepFreqDip : 0.0;
                         }
                     }
-                    if (stepFreqDip > (double)project_settings.profile_requirements.frequency_dip)
+                    if (stepFreqDip > project_settings.profile_requirements.frequency_dip)
                     {
                         genset.generator_acceptance.accepted = false;
                         genset.generator_acceptance.exceeds_frequency_dip = true;
@@ -494,7 +494,7 @@ namespace QuickSizeCalculation
                     {
                         double stepVoltageDip = (genset.alt_X[3] * Math.Pow(voltageDipLoadRatio, 4.0) + genset.alt_X[2] * Math.Pow(voltageDipLoadRatio, 3.0) + genset.alt_X[1] * Math.Pow(voltageDipLoadRatio, 2.0) + genset.alt_X[0] * voltageDipLoadRatio) * 35.0 * (1.0 + preload);
                         stepVoltageDip /= 100.0;
-                        stepVoltageDip += stepFreqDip * (double)genset.k_factor;
+                        stepVoltageDip += stepFreqDip * genset.k_factor;
                         genset.step_voltage_dip_dict.Add(step.id, stepVoltageDip);
                         if (genset.max_voltage_dip == null || (double)genset.max_voltage_dip < stepVoltageDip)
                         {
@@ -535,7 +535,7 @@ namespace QuickSizeCalculation
                                                      select x)
             {
                 cumulativeLoads.AddRange(step.listeLoads);
-                double stepVthd = HarmonicCalculation.Calculate(this.project_settings, genset, cumulativeLoads, (int)genset.nb_gensets);
+                double stepVthd = HarmonicCalculation.Calculate(this.project_settings, genset, cumulativeLoads, genset.nb_gensets);
                 genset.step_vthd_dict.Add(step.id, stepVthd);
                 if (genset.max_vthd == null || (genset.max_vthd.GetValueOrDefault() == 0.0 && genset.max_vthd != null) || (double)genset.max_vthd < stepVthd)
                 {
@@ -556,7 +556,7 @@ namespace QuickSizeCalculation
                 }
             }
             double maxPhaseKw = (genset.phase == 3) ? (genset.generator_derate.derated_kw / 3.0) : (genset.generator_derate.derated_kw / 2.0);
-            if ((double)FinalCalculationResult.phase_C / (double)genset.nb_gensets > maxPhaseKw)
+            if (FinalCalculationResult.phase_C / genset.nb_gensets > maxPhaseKw)
             {
                 genset.generator_acceptance.accepted = false;
                 genset.generator_acceptance.phase_overloaded = true;
@@ -565,7 +565,7 @@ namespace QuickSizeCalculation
                     genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_PHASE_OVERLOADED.Replace("{0}", "C");
                 }
             }
-            if ((double)FinalCalculationResult.phase_B / (double)genset.nb_gensets > maxPhaseKw)
+            if (FinalCalculationResult.phase_B / genset.nb_gensets > maxPhaseKw)
             {
                 genset.generator_acceptance.accepted = false;
                 genset.generator_acceptance.phase_overloaded = true;
@@ -574,7 +574,7 @@ namespace QuickSizeCalculation
                     genset.generator_acceptance.reject_reason = QuicksizeTranslation.Resources.REJECT_REASON_PHASE_OVERLOADED.Replace("{0}", "B");
                 }
             }
-            if ((double)FinalCalculationResult.phase_A / (double)genset.nb_gensets > maxPhaseKw)
+            if (FinalCalculationResult.phase_A / genset.nb_gensets > maxPhaseKw)
             {
                 genset.generator_acceptance.accepted = false;
                 genset.generator_acceptance.phase_overloaded = true;
@@ -611,14 +611,14 @@ namespace QuickSizeCalculation
             }
             foreach (LoadStepModel step in liste_steps)
             {
-                double freqTime4 = genset.freq_t_X[3] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 4.0);
-                double freqTime3 = freqTime4 + genset.freq_t_X[2] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 3.0);
-                double freqTime2 = freqTime3 + genset.freq_t_X[1] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 2.0);
-                double stepFreqTime = (freqTime2 + genset.freq_t_X[0] * (double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw) * genset.freq_t;
-                double voltTime4 = genset.alt_t_X[3] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 4.0);
-                double voltTime3 = voltTime4 + genset.alt_t_X[2] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 3.0);
-                double voltTime2 = voltTime3 + genset.alt_t_X[1] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw, 2.0);
-                double stepVoltTime = (voltTime2 + genset.alt_t_X[0] * (double)step.powerCalculationResult.StartingLoadCalculation.kW / (double)genset.base_freq_dip_kw) * genset.alt_t;
+                double freqTime4 = genset.freq_t_X[3] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / genset.base_freq_dip_kw, 4.0);
+                double freqTime3 = freqTime4 + genset.freq_t_X[2] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / genset.base_freq_dip_kw, 3.0);
+                double freqTime2 = freqTime3 + genset.freq_t_X[1] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / genset.base_freq_dip_kw, 2.0);
+                double stepFreqTime = (freqTime2 + genset.freq_t_X[0] * (double)step.powerCalculationResult.StartingLoadCalculation.kW / genset.base_freq_dip_kw) * genset.freq_t;
+                double voltTime4 = genset.alt_t_X[3] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / genset.base_freq_dip_kw, 4.0);
+                double voltTime3 = voltTime4 + genset.alt_t_X[2] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / genset.base_freq_dip_kw, 3.0);
+                double voltTime2 = voltTime3 + genset.alt_t_X[1] * Math.Pow((double)step.powerCalculationResult.StartingLoadCalculation.kW / genset.base_freq_dip_kw, 2.0);
+                double stepVoltTime = (voltTime2 + genset.alt_t_X[0] * (double)step.powerCalculationResult.StartingLoadCalculation.kW / genset.base_freq_dip_kw) * genset.alt_t;
                 genset.step_freq_time_dict.Add(step.id, stepFreqTime);
                 genset.step_volt_time_dict.Add(step.id, stepVoltTime);
             }

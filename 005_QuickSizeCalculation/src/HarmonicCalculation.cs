@@ -50,7 +50,7 @@ namespace QuickSizeCalculation
                     }
                 }
 
-                var ifund = (double)load.calculation_result.RunningLoadCalculation.kVA / nbGenset / (double)genset.base_kva;
+                var ifund = (double)load.calculation_result.RunningLoadCalculation.kVA / nbGenset / genset.base_kva;
                 itot += ifund;
 
                 var ihc = new double[10];
