@@ -57,7 +57,6 @@ namespace QuickSizeCalculation
             }
 
             // Select result superioir to 0
-            double[] greater_than_zero_result = result.Where(x => x >= 0).ToArray();
             int minValueUpperToFuelInlineDiameterIndex;
             if (result.Where(x => x >= 0).ToArray().Count() > 0)
                 minValueUpperToFuelInlineDiameterIndex = Array.IndexOf(result, result.Where(x => x >= 0).Min());
