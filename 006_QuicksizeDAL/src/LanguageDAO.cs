@@ -30,8 +30,8 @@ namespace QuicksizeDAL
 
 
 
-            using (SQLiteConnection con = _connexion = new SQLiteConnection(_user_connectionString))
-            using (SQLiteCommand cmd = _command = new SQLiteCommand(_queryBuilder.ToString(), _connexion))
+            using (_connexion = new SQLiteConnection(_user_connectionString))
+            using (_command = new SQLiteCommand(_queryBuilder.ToString(), _connexion))
             {
                 _dataAdapter = new SQLiteDataAdapter(_command);
 
@@ -75,8 +75,8 @@ namespace QuicksizeDAL
             _queryBuilder.AppendFormat("WHERE {0}.{1} LIKE {2}", LANGUAGE_TABLE, IS0_2_LETTERS, '?');
 
 
-            using (SQLiteConnection con = _connexion = new SQLiteConnection(_user_connectionString))
-            using (SQLiteCommand cmd = _command = new SQLiteCommand(_queryBuilder.ToString(), _connexion))
+            using (_connexion = new SQLiteConnection(_user_connectionString))
+            using (_command = new SQLiteCommand(_queryBuilder.ToString(), _connexion))
             {
                 #region insert value
                 _command.Parameters.AddWithValue(IS0_2_LETTERS, iso_two_letters);

@@ -27,8 +27,8 @@ namespace QuicksizeDAL
 
 
 
-            using (SQLiteConnection con = _connexion = new SQLiteConnection(_user_connectionString))
-            using (SQLiteCommand cmd = _command = new SQLiteCommand(_queryBuilder.ToString(), _connexion))
+            using (_connexion = new SQLiteConnection(_user_connectionString))
+            using (_command = new SQLiteCommand(_queryBuilder.ToString(), _connexion))
             {
                 _dataAdapter = new SQLiteDataAdapter(_command);
 
