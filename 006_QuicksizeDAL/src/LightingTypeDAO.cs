@@ -9,9 +9,6 @@ namespace QuicksizeDAL
     {
         public static List<LightingTypeModel> GetLightingTypes()
         {
-            List<LightingTypeModel> LightingTypes = new List<LightingTypeModel>();
-
-
             string LightingTypesString = Resources.LightingTypes;
             return Newtonsoft.Json.JsonConvert.DeserializeObject<List<LightingTypeModel>>(LightingTypesString);
 

@@ -57,8 +57,7 @@ namespace QuicksizeDAL
                 models.Add(model);
             }
 
-            List<LoadConnectionModel> fiter = one_phase ? models.Where(x => x.id == 2 || x.id == 5 || x.id == 6).ToList() : models;
-            return fiter;
+            return one_phase ? models.Where(x => x.id == 2 || x.id == 5 || x.id == 6).ToList() : models;
         }
     }
 

@@ -14,9 +14,7 @@ namespace QuicksizeDAL
 
             string MotorCodeLettersString = Resources.MotorCodeLetters;
 
-            List<MotorCodeLetterModel> MotorCodeLetters = JsonConvert.DeserializeObject<List<MotorCodeLetterModel>>(MotorCodeLettersString);
-
-            return MotorCodeLetters;
+            return JsonConvert.DeserializeObject<List<MotorCodeLetterModel>>(MotorCodeLettersString);
         }
     }
 }

@@ -14,9 +14,7 @@ namespace QuicksizeDAL
 
             string MotorDataModelsString = Resources.MotorDataModels;
 
-            List<MotorDataModel> vMotorDataModels = JsonConvert.DeserializeObject<List<MotorDataModel>>(MotorDataModelsString);
-
-            return vMotorDataModels;
+            return JsonConvert.DeserializeObject<List<MotorDataModel>>(MotorDataModelsString);
         }
     }
 }

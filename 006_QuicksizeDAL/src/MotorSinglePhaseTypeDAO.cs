@@ -14,9 +14,7 @@ namespace QuicksizeDAL
 
             string MotorSinglePhaseTypesString = Resources.MotorSinglePhaseTypes;
 
-            List<MotorSinglePhaseTypeModel> vMotorSinglePhaseTypes = JsonConvert.DeserializeObject<List<MotorSinglePhaseTypeModel>>(MotorSinglePhaseTypesString);
-
-            return vMotorSinglePhaseTypes;
+            return JsonConvert.DeserializeObject<List<MotorSinglePhaseTypeModel>>(MotorSinglePhaseTypesString);
         }
     }
 }

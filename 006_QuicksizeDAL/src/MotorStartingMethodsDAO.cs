@@ -14,9 +14,7 @@ namespace QuicksizeDAL
 
             string MotorStartingMethodsString = Resources.MotorStartingMethods;
 
-            List<MotorStartingMethodModel> MotorStartingMethods = JsonConvert.DeserializeObject<List<MotorStartingMethodModel>>(MotorStartingMethodsString);
-
-            return MotorStartingMethods;
+            return JsonConvert.DeserializeObject<List<MotorStartingMethodModel>>(MotorStartingMethodsString);
         }
     }
 }

@@ -14,9 +14,7 @@ namespace QuicksizeDAL
 
             string MotorVFDTypesString = Resources.MotorVFDTypes;
 
-            List<MotorVFDTypeModel> MotorVFDTypes = JsonConvert.DeserializeObject<List<MotorVFDTypeModel>>(MotorVFDTypesString);
-
-            return MotorVFDTypes;
+            return JsonConvert.DeserializeObject<List<MotorVFDTypeModel>>(MotorVFDTypesString);
         }
 
     }

@@ -26,9 +26,7 @@ namespace QuicksizeDAL
                 }
             }
 
-            List<UPSTypeModel> UPSTypesFilter = phase != 0 ? vUPSTypes.Where(x => x.phase == phase).ToList() : vUPSTypes ;
-
-            return UPSTypesFilter;
+            return phase != 0 ? vUPSTypes.Where(x => x.phase == phase).ToList() : vUPSTypes;
         }
     }
 }
