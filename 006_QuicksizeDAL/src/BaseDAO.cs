@@ -154,12 +154,12 @@ namespace QuicksizeDAL
         }
 
 
-        protected string GenerateParameterString (int flag, int length)
+        protected string GenerateParameterString (int placeholderKind, int length)
         {
             string result = "";
             for (int i = 0; i < length; i++)
             {
-                if (flag == 1)
+                if (placeholderKind == 1)
                 {
                     result = result + "{" + (i + 1) + "} ";
                 }

@@ -27,7 +27,7 @@ namespace QuicksizeDAL
                 else
                     groupedOptions += "," + opt.ID_OPTION.ToString();
             }
-            object[] objt = { tab_GROUPED_BOOKMARK, col_ID_GROUPED_BOOKMARK, col_BOOKMARK_NAME, col_ID_TEMPLATE_DOC, col_ID_OPTION, tab_OPTION_GROUP, groupedOptions };
+            object[] arg = { tab_GROUPED_BOOKMARK, col_ID_GROUPED_BOOKMARK, col_BOOKMARK_NAME, col_ID_TEMPLATE_DOC, col_ID_OPTION, tab_OPTION_GROUP, groupedOptions };
 
             
                    sql.AppendFormat(
@@ -60,13 +60,13 @@ from
 		where
 			TOTAL_OPT = SELECTED_OPT
 	)"
-                 , objt);
+                 , arg);
             
 
 
 
-            using (SQLiteCommand sQLiteCommand = new SQLiteCommand(sql.ToString(), GensetDataConnexion))
-            using (SQLiteDataReader dataReader = sQLiteCommand.ExecuteReader())
+            using (SQLiteCommand command = new SQLiteCommand(sql.ToString(), GensetDataConnexion))
+            using (SQLiteDataReader dataReader = command.ExecuteReader())
             if (dataReader.HasRows)
             {
                 while (dataReader.Read())

@@ -202,9 +202,9 @@ namespace QuicksizeDAL
             {
                 if (_GensetDataConnexion == null && staticdbPath != null)
                 {
-                    string connectionString = Path.Combine(staticdbPath, GENSET_DATABASE_NAME);
+                    string dbPath = Path.Combine(staticdbPath, GENSET_DATABASE_NAME);
                     _GensetDataConnexion = new SQLiteConnection(string.Format("data source={0};Version=3",
-                        connectionString));
+                        dbPath));
                 }
 
                 if (_GensetDataConnexion.State != System.Data.ConnectionState.Open)

@@ -58,7 +58,7 @@ namespace QuicksizeDAL
                                 this._POSSIBILITIES.Add(poss, new List<OPTION>());
                                 possibility = poss;
                             }
-                            var possibilit = _POSSIBILITIES[poss];
+                            var possibilityOptions = _POSSIBILITIES[poss];
 
                              OPTION opt = new OPTION() { ID_OPTION = Convert.ToInt32(_dataReader[col_ID_OPTION]), ID_CONTROL = Convert.ToInt32(_dataReader[col_ID_CONTROL]) };
 
@@ -67,7 +67,7 @@ namespace QuicksizeDAL
                              opt.BOOKMARK = _dataReader[col_BOOKMARK].ToString();
                              opt.BRIVETIA_CODE = _dataReader[col_BRIVETIA_CODE] == DBNull.Value ? null : _dataReader[col_BRIVETIA_CODE].ToString();
 
-                             possibilit.Add(opt);
+                             possibilityOptions.Add(opt);
                         } 
                     }
 
