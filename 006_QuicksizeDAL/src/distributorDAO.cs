@@ -156,7 +156,7 @@ namespace QuicksizeDAL
                     DistributorModel exact = TryExactMatch(user.zip_code);
                     if (exact != null) return exact;
 
-                    return TryZipCodeDifferentialMatch(user.zip_code?.ToString(), "USA");
+                    return TryZipCodeDifferentialMatch(user.zip_code, "USA");
                 case "Canada":
                     return CanadaGetFromState(user.state);
 
@@ -186,7 +186,7 @@ namespace QuicksizeDAL
                     return GetFromCountry("USVirginIslands");
 
                 default:
-                    return TryZipCodeDifferentialMatch(user.zip_code?.ToString(), user.country.name) ?? GetFromCountry(user.country.name);
+                    return TryZipCodeDifferentialMatch(user.zip_code, user.country.name) ?? GetFromCountry(user.country.name);
             }
         }
 
