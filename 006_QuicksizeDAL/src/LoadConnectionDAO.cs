@@ -35,8 +35,8 @@ namespace QuicksizeDAL
 
 
 
-            using (SQLiteConnection con = _connexion = new SQLiteConnection(_user_connectionString))
-            using (SQLiteCommand cmd = _command = new SQLiteCommand(_queryBuilder.ToString(), _connexion))
+            using (_connexion = new SQLiteConnection(_user_connectionString))
+            using (_command = new SQLiteCommand(_queryBuilder.ToString(), _connexion))
             {
                 _dataAdapter = new SQLiteDataAdapter(_command);
 
@@ -57,8 +57,7 @@ namespace QuicksizeDAL
                 models.Add(model);
             }
 
-            List<LoadConnectionModel> fiter = one_phase ? models.Where(x => x.id == 2 || x.id == 5 || x.id == 6).ToList() : models;
-            return fiter;
+            return one_phase ? models.Where(x => x.id == 2 || x.id == 5 || x.id == 6).ToList() : models;
         }
     }
 
