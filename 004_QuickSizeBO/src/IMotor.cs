@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using QuickSizeBO.Exceptions;
 using Newtonsoft.Json;
 using System.Collections.ObjectModel;
 
