@@ -292,10 +292,8 @@ namespace QuickSizeBO
             {
                 foreach (IndividualCurrentHarmonic harm in this.CurrentHarmonics)
                 {
-                    IndividualCurrentHarmonic order = harm;
-                    double? value = harm.value;
                     double PQFilterMultiply = 0.6f;
-                    order.value = value * PQFilterMultiply;
+                    harm.value = harm.value * PQFilterMultiply;
                 }
             }
         }
