@@ -36,8 +36,7 @@ namespace QuickSizeBO
 
         public object Clone()
         {
-            AltTempRiseDutyModel s = (AltTempRiseDutyModel)MemberwiseClone();
-            return s;
+            return MemberwiseClone();
         }
     }
 }

@@ -10,8 +10,7 @@ namespace QuickSizeBO
 
         public object Clone()
         {
-            ApplicationModel s = (ApplicationModel)MemberwiseClone();
-            return s;
+            return MemberwiseClone();
         }
     }
 }

@@ -14,8 +14,7 @@ namespace QuickSizeBO
 
         public object Clone()
         {
-            CountryModel s = (CountryModel)MemberwiseClone();
-            return s;
+            return MemberwiseClone();
         }
 
         #endregion

@@ -10,8 +10,7 @@ namespace QuickSizeBO
 
         public object Clone()
         {
-            FrequencyModel s = (FrequencyModel)MemberwiseClone();
-            return s;
+            return MemberwiseClone();
         }
     }
 }

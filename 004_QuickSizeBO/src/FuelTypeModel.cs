@@ -25,8 +25,7 @@ namespace QuickSizeBO
 
         public object Clone()
         {
-            FuelTypeModel s = (FuelTypeModel)MemberwiseClone();
-            return s;
+            return MemberwiseClone();
         }
 
         public string GetFuelTypeNameFromID()

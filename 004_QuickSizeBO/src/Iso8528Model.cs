@@ -16,8 +16,7 @@ namespace QuickSizeBO
 
         public object Clone()
         {
-            Iso8528Model s = (Iso8528Model)MemberwiseClone();
-            return s;
+            return MemberwiseClone();
         }
 
         #endregion

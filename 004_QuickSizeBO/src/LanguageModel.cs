@@ -16,8 +16,7 @@ namespace QuickSizeBO
 
         public object Clone()
         {
-            LanguageModel s = (LanguageModel) MemberwiseClone();
-            return s;
+            return MemberwiseClone();
         }
 
         #endregion

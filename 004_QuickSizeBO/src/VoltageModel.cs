@@ -9,8 +9,7 @@ namespace  QuickSizeBO
 
         public object Clone()
         {
-            VoltageModel clone = (VoltageModel)this.MemberwiseClone();
-            return clone;
+            return this.MemberwiseClone();
         }
     }
 }
