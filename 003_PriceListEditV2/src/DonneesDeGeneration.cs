@@ -117,7 +117,7 @@ namespace PriceListEditV2
             if (fffNode != null)
             {
                 string file;
-                int pos1, pos2;
+                int pos1;
                 string varrr;
                 foreach (XmlElement fff in fffNode.ChildNodes)
                 {
@@ -125,7 +125,6 @@ namespace PriceListEditV2
                     {
                         file = fff.Attributes["filename"].Value;
                         pos1 = file.IndexOf(expectedLanguage.ToUpper() + "_FFF_");
-                        pos2 = file.IndexOf(".doc");
                         varrr = Outils.RemoveEndDigit(file.Substring(pos1 < 0 ? 0 : pos1 + expectedLanguage.Length + 1).Replace(".doc", ""));
 
                         usersFFF.Add(varrr, file);
