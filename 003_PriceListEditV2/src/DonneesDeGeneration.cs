@@ -44,10 +44,10 @@ namespace PriceListEditV2
         }
         internal string getVariableValue(string varName)
         {
-            string varrr = Outils.RemoveEndDigit(varName);
-            if (variables.ContainsKey(varrr) && variables[varrr] != null)
+            string cle = Outils.RemoveEndDigit(varName);
+            if (variables.ContainsKey(cle) && variables[cle] != null)
             {
-                return variables[varrr];
+                return variables[cle];
             }
             return "";
         }
@@ -65,10 +65,10 @@ namespace PriceListEditV2
         internal List<Option> getModuleNameByOptName(string nomSignet)
         {
             List<Option> listOptions = new List<Option>();
-            string varrr = Outils.RemoveEndDigit(Outils.GetSignetRealName(nomSignet));
-            if (options.ContainsKey(varrr) && options[varrr] != null)
+            string cle = Outils.RemoveEndDigit(Outils.GetSignetRealName(nomSignet));
+            if (options.ContainsKey(cle) && options[cle] != null)
             {
-                listOptions.AddRange(options[varrr]);
+                listOptions.AddRange(options[cle]);
             }
             listOptions.Sort();
             return listOptions;
@@ -118,16 +118,16 @@ namespace PriceListEditV2
             {
                 string file;
                 int pos1;
-                string varrr;
+                string cle;
                 foreach (XmlElement fff in fffNode.ChildNodes)
                 {
                     try
                     {
                         file = fff.Attributes["filename"].Value;
                         pos1 = file.IndexOf(expectedLanguage.ToUpper() + "_FFF_");
-                        varrr = Outils.RemoveEndDigit(file.Substring(pos1 < 0 ? 0 : pos1 + expectedLanguage.Length + 1).Replace(".doc", ""));
+                        cle = Outils.RemoveEndDigit(file.Substring(pos1 < 0 ? 0 : pos1 + expectedLanguage.Length + 1).Replace(".doc", ""));
 
-                        usersFFF.Add(varrr, file);
+                        usersFFF.Add(cle, file);
                     }
                     catch
                     {
