@@ -314,21 +314,21 @@ namespace PriceListEditV2
 
 
                 // ne créer le tableau que si on a des kits à l'affiche ayant un prix positif.
-                string stats = monSignet.Name.Substring(14);
+                string nomOnglet = monSignet.Name.Substring(14);
 
-                Collection<Option> opd = donnees.getOptionsByStateValue(stats, "2");
+                Collection<Option> options = donnees.getOptionsByStateValue(nomOnglet, "2");
 
-                Outils.CreerTableauPlusMoinValue(monSignet, doc, opd, donnees.langue, "", "");
+                Outils.CreerTableauPlusMoinValue(monSignet, doc, options, donnees.langue, "", "");
             }
             else if (monSignet.Name.Contains("MOINSVALUE"))
             {
                 //cas d'une construction de tableau -value
 
                 // ne créer le tableau que si on a des kits à l'affiche ayant un prix positif.
-                string stats = monSignet.Name.Substring(15);
+                string nomOnglet = monSignet.Name.Substring(15);
 
-                Collection<Option> opd = donnees.getOptionsByStateValue(stats, "2");
-                Outils.CreerTableauPlusMoinValue(monSignet, doc, opd, donnees.langue, "- ", "");
+                Collection<Option> options = donnees.getOptionsByStateValue(nomOnglet, "2");
+                Outils.CreerTableauPlusMoinValue(monSignet, doc, options, donnees.langue, "- ", "");
             }
         }
 
