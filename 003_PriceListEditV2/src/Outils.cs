@@ -418,10 +418,10 @@ namespace PriceListEditV2
                     foreach (ShemaUnifiliaire schema in shemaUnifiliaires)
                     {
                         // récupérer l'arbre des signets d'un schéma
-                        Document file1 = new Document(modele);
+                        Document docSchema = new Document(modele);
 
                         // inserer les informaions d'un shéma
-                        foreach (Bookmark signet in file1.Range.Bookmarks)
+                        foreach (Bookmark signet in docSchema.Range.Bookmarks)
                         {
                             switch (signet.Name)
                             {
@@ -439,11 +439,11 @@ namespace PriceListEditV2
                                     if (System.IO.File.Exists(schema.ImageFileName))
                                     {
                                         // construire le creator
-                                        DocumentBuilder builder1 = new DocumentBuilder(file1);
+                                        DocumentBuilder builderSchema = new DocumentBuilder(docSchema);
                                         // moove to signet
-                                        builder1.MoveToBookmark(signet.Name);
+                                        builderSchema.MoveToBookmark(signet.Name);
                                         // insert image
-                                        builder1.InsertImage(schema.ImageFileName);
+                                        builderSchema.InsertImage(schema.ImageFileName);
                                     }
                                     signet.Remove();
 
@@ -451,8 +451,8 @@ namespace PriceListEditV2
                             }
                         }
 
-                        // insérer le file1 dans le fichier de travail
-                        InsertDocument( builder.InsertParagraph(), file1);
+                        // insérer le docSchema dans le fichier de travail
+                        InsertDocument( builder.InsertParagraph(), docSchema);
 
                     }
                 }
