@@ -587,8 +587,7 @@ namespace PriceListEditV2
         #region "Méthodes pour gérer les signet paragraphe REP_X et non pas POST"
         public static string GetSignetRealName(string nomSignet)
         {
-            string retour = null;
-            retour = nomSignet;
+            string retour = nomSignet;
 
             int i = GetParaIndex(nomSignet);
 

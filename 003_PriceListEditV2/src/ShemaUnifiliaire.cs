@@ -38,8 +38,7 @@ namespace PriceListEditV2
             this._fichierXml = fichier;
             this._folder = Path.GetDirectoryName(this._fichierXml) + Path.DirectorySeparatorChar + Path.GetFileName(this._fichierXml).Substring(0, Path.GetFileName(this._fichierXml).Length - Path.GetExtension(this._fichierXml).Length) + Path.DirectorySeparatorChar;
 
-            GestionnaireXml tmp = new GestionnaireXml(this._fichierXml);
-            tmp.getShemaInfo(this);
+            new GestionnaireXml(this._fichierXml).getShemaInfo(this);
         }
 
         private string _title = "";
