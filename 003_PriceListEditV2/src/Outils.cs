@@ -314,21 +314,21 @@ namespace PriceListEditV2
 
 
                 // ne créer le tableau que si on a des kits à l'affiche ayant un prix positif.
-                string stats = monSignet.Name.Substring(14);
+                string nomOnglet = monSignet.Name.Substring(14);
 
-                Collection<Option> opd = donnees.getOptionsByStateValue(stats, "2");
+                Collection<Option> options = donnees.getOptionsByStateValue(nomOnglet, "2");
 
-                Outils.CreerTableauPlusMoinValue(monSignet, doc, opd, donnees.langue, "", "");
+                Outils.CreerTableauPlusMoinValue(monSignet, doc, options, donnees.langue, "", "");
             }
             else if (monSignet.Name.Contains("MOINSVALUE"))
             {
                 //cas d'une construction de tableau -value
 
                 // ne créer le tableau que si on a des kits à l'affiche ayant un prix positif.
-                string stats = monSignet.Name.Substring(15);
+                string nomOnglet = monSignet.Name.Substring(15);
 
-                Collection<Option> opd = donnees.getOptionsByStateValue(stats, "2");
-                Outils.CreerTableauPlusMoinValue(monSignet, doc, opd, donnees.langue, "- ", "");
+                Collection<Option> options = donnees.getOptionsByStateValue(nomOnglet, "2");
+                Outils.CreerTableauPlusMoinValue(monSignet, doc, options, donnees.langue, "- ", "");
             }
         }
 
@@ -418,10 +418,10 @@ namespace PriceListEditV2
                     foreach (ShemaUnifiliaire schema in shemaUnifiliaires)
                     {
                         // récupérer l'arbre des signets d'un schéma
-                        Document file1 = new Document(modele);
+                        Document docSchema = new Document(modele);
 
                         // inserer les informaions d'un shéma
-                        foreach (Bookmark signet in file1.Range.Bookmarks)
+                        foreach (Bookmark signet in docSchema.Range.Bookmarks)
                         {
                             switch (signet.Name)
                             {
@@ -439,11 +439,11 @@ namespace PriceListEditV2
                                     if (System.IO.File.Exists(schema.ImageFileName))
                                     {
                                         // construire le creator
-                                        DocumentBuilder builder1 = new DocumentBuilder(file1);
+                                        DocumentBuilder builderSchema = new DocumentBuilder(docSchema);
                                         // moove to signet
-                                        builder1.MoveToBookmark(signet.Name);
+                                        builderSchema.MoveToBookmark(signet.Name);
                                         // insert image
-                                        builder1.InsertImage(schema.ImageFileName);
+                                        builderSchema.InsertImage(schema.ImageFileName);
                                     }
                                     signet.Remove();
 
@@ -451,8 +451,8 @@ namespace PriceListEditV2
                             }
                         }
 
-                        // insérer le file1 dans le fichier de travail
-                        InsertDocument( builder.InsertParagraph(), file1);
+                        // insérer le docSchema dans le fichier de travail
+                        InsertDocument( builder.InsertParagraph(), docSchema);
 
                     }
                 }
@@ -587,8 +587,7 @@ namespace PriceListEditV2
         #region "Méthodes pour gérer les signet paragraphe REP_X et non pas POST"
         public static string GetSignetRealName(string nomSignet)
         {
-            string retour = null;
-            retour = nomSignet;
+            string retour = nomSignet;
 
             int i = GetParaIndex(nomSignet);
 
