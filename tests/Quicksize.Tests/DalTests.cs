@@ -12,12 +12,12 @@ namespace Quicksize.Tests
     public class DalTests
     {
         /// <summary>
-        /// A database built in a temp folder by the DAL's own script 006_QuicksizeDAL/Sql/&lt;name&gt;.sql
+        /// A database built in a temp folder by the DAL's own script QuicksizeDAL/Sql/&lt;name&gt;.sql
         /// </summary>
         internal static string Db(string name, string extraSql = null)
         {
             string root = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "006_QuicksizeDAL")))
+            while (!Directory.Exists(Path.Combine(root, "QuicksizeDAL")))
                 root = Path.GetDirectoryName(root);
             string dir = Path.Combine(Path.GetTempPath(), "qs_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -25,7 +25,7 @@ namespace Quicksize.Tests
             using (var cnx = new SQLiteConnection("Data Source=" + file))
             {
                 cnx.Open();
-                new SQLiteCommand(File.ReadAllText(Path.Combine(root, "006_QuicksizeDAL", "Sql", name + ".sql")) + extraSql, cnx).ExecuteNonQuery();
+                new SQLiteCommand(File.ReadAllText(Path.Combine(root, "QuicksizeDAL", "Sql", name + ".sql")) + extraSql, cnx).ExecuteNonQuery();
             }
             return file;
         }
