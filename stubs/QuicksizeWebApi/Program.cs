@@ -1,4 +1,4 @@
-// Stand-in for the Quicksize web API (the server that 008_QuicksizeWebApiWrapper calls), which cannot be had.
+// Stand-in for the Quicksize web API (the server that QuicksizeWebApiWrapper calls), which cannot be had.
 // Start: dotnet run --project stubs/QuicksizeWebApi -- --urls http://127.0.0.1:5080 --db <path of GensetData.db>
 // Projects are stored (in memory), listed per web user, returned as bytes, shared and deleted; the database
 // routes serve the GensetData file given by --db (its revision read from its revision table, the file gzipped).
