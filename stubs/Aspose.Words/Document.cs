@@ -1,4 +1,4 @@
-// Stand-in for Aspose.Words (paid licence, not served): only the members PriceListEditV2 (003) uses,
+// Stand-in for Aspose.Words (paid licence, not served): only the members PriceListEditV2 uses,
 // doing the work on the WordprocessingML package through DocumentFormat.OpenXml. A document is read as a
 // package whatever its file extension (the templates are named .doc). There is no page-layout engine:
 // UpdatePageLayout and UpdateFields leave the fields as they are.
